@@ -1,0 +1,8 @@
+namespace IdentityModel.OidcClient.WebView
+{
+    public enum DisplayMode
+    {
+        Visible,
+        Hidden
+    }
+}

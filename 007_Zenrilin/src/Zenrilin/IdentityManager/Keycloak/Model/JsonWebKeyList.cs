@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Zenrilin.IdentityManager.Keycloak.Model
+{
+    public class JsonWebKeyList
+    {
+        public List<JsonWebKey> Keys { get; set; }
+    }
+}
