@@ -9,9 +9,9 @@ using LanreDor;
 using System.Net.Mail;
 using System.IO;
 using System.Collections.Generic;
-using ZenrilinFrameworkDAL.Data;
+using ZeusFrameworkDAL.Data;
 
-public class AppDatabase : ZenrilinFrameworkDAL.Data.ISqlDatabase
+public class AppDatabase : ZeusFrameworkDAL.Data.ISqlDatabase
 {
     /// <summary>
     /// Every procedure wrapper below is built on this connection string and trace object.
@@ -19,49 +19,49 @@ public class AppDatabase : ZenrilinFrameworkDAL.Data.ISqlDatabase
     public AppDatabase(string ConnectionString)
     {
         this.ConnectionString = ConnectionString;
-        this.Trace = new ZenrilinFrameworkDAL.Data.SqlTrace();
+        this.Trace = new ZeusFrameworkDAL.Data.SqlTrace();
     }
 
     //++ dbo.ZenrilinFW_Emailqueue_List
-    public ZenrilinFrameworkDAL.Data.SqlProcedure ZenrilinFW_Emailqueue_List()
+    public ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_Emailqueue_List()
     {
-        return new ZenrilinFrameworkDAL.Data.SqlProcedure(this,
+        return new ZeusFrameworkDAL.Data.SqlProcedure(this,
             "ZenrilinFW_Emailqueue_List");
     }
 
     //++ dbo.ZenrilinFW_Emailqueue_List
-    public ZenrilinFrameworkDAL.Data.SqlProcedure ZenrilinFW_Emailqueue_List(
+    public ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_Emailqueue_List(
         object id_email)
     {
-        return new ZenrilinFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Emailqueue_List",
+        return new ZeusFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Emailqueue_List",
             "@id_email:int", id_email);
     }
 
     //++ dbo.ZenrilinFW_Emailqueue_Update
-    public ZenrilinFrameworkDAL.Data.SqlProcedure ZenrilinFW_Emailqueue_Update(
+    public ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_Emailqueue_Update(
         object id_email, object am_sent_times, object ds_body)
     {
         // Each parameter is given as "@name:type[:size]" followed by its value. In "varchar-1", -1
         // is passed as the size.
-        return new ZenrilinFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Emailqueue_Update",
+        return new ZeusFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Emailqueue_Update",
             "@id_email:int", id_email,
             "@am_sent_times:int", am_sent_times,
             "@ds_body:varchar-1", ds_body);
     }
 
     //++ dbo.ZenrilinFW_Email_List
-    public ZenrilinFrameworkDAL.Data.SqlProcedure ZenrilinFW_Email_List()
+    public ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_Email_List()
     {
-        return new ZenrilinFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Email_List");
+        return new ZeusFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Email_List");
     }
 
     //++ dbo.ZenrilinFW_Email_Update
-    public ZenrilinFrameworkDAL.Data.SqlProcedure ZenrilinFW_Email_Update(
+    public ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_Email_Update(
         object id_email, object am_send_times, object ds_message_fail, object in_email_log)
     {
         // The C# argument am_send_times is bound to @am_sent_times, and ds_message_fail to
         // @ds_messagefail. The procedure sees only the names written in these strings.
-        return new ZenrilinFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Email_Update",
+        return new ZeusFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Email_Update",
             "@id_email:int", id_email,
             "@am_sent_times:int", am_send_times,
             "@ds_messagefail:varchar-1", ds_message_fail,
@@ -69,22 +69,22 @@ public class AppDatabase : ZenrilinFrameworkDAL.Data.ISqlDatabase
     }
 
     //++ dbo.ZenrilinFW_ApplicationConfig_Check
-    public override ZenrilinFrameworkDAL.Data.SqlProcedure ZenrilinFW_ApplicationConfig_Check()
+    public override ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_ApplicationConfig_Check()
     {
-        return new ZenrilinFrameworkDAL.Data.SqlProcedure(this,
+        return new ZeusFrameworkDAL.Data.SqlProcedure(this,
             "ZenrilinFW_ApplicationConfig_Check");
     }
 
-    public override ZenrilinFrameworkDAL.Data.SqlProcedure ZenrilinFW_Image_Config(object cd_image, object id_updated)
+    public override ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_Image_Config(object cd_image, object id_updated)
     {
-        return new ZenrilinFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Image_Config",
+        return new ZeusFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Image_Config",
             "@cd_image:varchar:25", cd_image,
             "@id_updated:int", id_updated);
     }
 
-    public override ZenrilinFrameworkDAL.Data.SqlProcedure ZenrilinFW_UploadIndex_save(object cd_image, object id_picture, object ds_file_extension, object ds_full_path, object ds_relative_path, object ds_title, object ds_title_en, object ds_description, object ds_description_en, object cd_image_width, object cd_image_height, object id_updated)
+    public override ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_UploadIndex_save(object cd_image, object id_picture, object ds_file_extension, object ds_full_path, object ds_relative_path, object ds_title, object ds_title_en, object ds_description, object ds_description_en, object cd_image_width, object cd_image_height, object id_updated)
     {
-        return new ZenrilinFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_UploadIndex_save",
+        return new ZeusFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_UploadIndex_save",
             "@cd_image:varchar:25", cd_image,
             "@id_picture:int", id_picture,
             "@ds_file_extension:varchar:8", ds_file_extension,
@@ -99,32 +99,32 @@ public class AppDatabase : ZenrilinFrameworkDAL.Data.ISqlDatabase
             "@id_updated:int", id_updated);
     }
 
-    public override ZenrilinFrameworkDAL.Data.SqlProcedure ZenrilinFW_Users_Login_Validate(object ds_login, object ds_password)
+    public override ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_Users_Login_Validate(object ds_login, object ds_password)
     {
-        return new ZenrilinFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Users_Login_Validate",
+        return new ZeusFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Users_Login_Validate",
             "@ds_login:varchar:50", ds_login,
             "@ds_password:varchar:40", ds_password);
     }
 
-    public override ZenrilinFrameworkDAL.Data.SqlProcedure ZenrilinFW_Users_AutoLogin(object id_user, object id_updated)
+    public override ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_Users_AutoLogin(object id_user, object id_updated)
     {
-        return new ZenrilinFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Users_AutoLogin",
+        return new ZeusFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Users_AutoLogin",
             "@id_user:int", id_user,
             "@id_updated:int", id_updated);
     }
 
     //++ dbo.ZenrilinFW_User_Get
-    public override ZenrilinFrameworkDAL.Data.SqlProcedure ZenrilinFW_User_Get(object id_user)
+    public override ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_User_Get(object id_user)
     {
-        return new ZenrilinFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_User_Get",
+        return new ZeusFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_User_Get",
             "@id_user:int", id_user);
     }
 
-    public override ZenrilinFrameworkDAL.Data.SqlProcedure ZenrilinFW_TraceShow_Get(object in_trace, object ds_user, object ds_pwd, object id_user, object id_session_support)
+    public override ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_TraceShow_Get(object in_trace, object ds_user, object ds_pwd, object id_user, object id_session_support)
     {
         // Parameters are bound by name, so their order here does not have to follow the method
         // signature. ds_user goes to @ds_login and ds_pwd to @ds_password.
-        return new ZenrilinFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_TraceShow_Get",
+        return new ZeusFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_TraceShow_Get",
             "@in_trace:int", in_trace,
             "@ds_login:varchar:50", ds_user,
             "@id_user:int", id_user,
@@ -132,17 +132,17 @@ public class AppDatabase : ZenrilinFrameworkDAL.Data.ISqlDatabase
             "@ds_password:varchar:50", ds_pwd);
     }
 
-    public override ZenrilinFrameworkDAL.Data.SqlProcedure ZenrilinFW_Menu_Get(object id_user, object ds_language)
+    public override ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_Menu_Get(object id_user, object ds_language)
     {
         // ds_language is sent as @ds_idiom, a char of length 3.
-        return new ZenrilinFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Menu_Get",
+        return new ZeusFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Menu_Get",
             "@id_user:int", id_user,
             "@ds_idiom:char:3", ds_language);
     }
 
-    public override ZenrilinFrameworkDAL.Data.SqlProcedure ZenrilinFW_Users_Permissions_Check(object id_session, object cd_section_page, object ds_page_name, object id_user, object cd_section_user, object in_super_admin, object ds_idiom)
+    public override ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_Users_Permissions_Check(object id_session, object cd_section_page, object ds_page_name, object id_user, object cd_section_user, object in_super_admin, object ds_idiom)
     {
-        return new ZenrilinFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Users_Permissions_Check",
+        return new ZeusFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Users_Permissions_Check",
             "@id_session:varchar:200", id_session,
             "@ds_page_name:varchar:50", ds_page_name,
             "@cd_section_page:varchar:15", cd_section_page,
@@ -152,53 +152,53 @@ public class AppDatabase : ZenrilinFrameworkDAL.Data.ISqlDatabase
             "@ds_idiom:varchar:4", ds_idiom);
     }
 
-    public override ZenrilinFrameworkDAL.Data.SqlProcedure ZenrilinFW_Session_Save(object id_session, object id_updated)
+    public override ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_Session_Save(object id_session, object id_updated)
     {
-        return new ZenrilinFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Session_Save",
+        return new ZeusFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Session_Save",
             "@id_session:Varchar:200", id_session,
             "@id_updated:int", id_updated);
     }
 
-    public override ZenrilinFrameworkDAL.Data.SqlProcedure ZenrilinFW_TraceSession_Save(object id_session, object ds_stream, object id_updated)
+    public override ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_TraceSession_Save(object id_session, object ds_stream, object id_updated)
     {
-        return new ZenrilinFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_TraceSession_Save",
+        return new ZeusFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_TraceSession_Save",
             "@id_session:varchar:100", id_session,
             "@ds_stream:varchar:1000000", ds_stream,
             "@id_updated:int", id_updated);
     }
 
-    public override ZenrilinFrameworkDAL.Data.SqlProcedure ZenrilinFW_Get_Dropdown(int id_updated, string cd_list_type, string id_selected)
+    public override ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_Get_Dropdown(int id_updated, string cd_list_type, string id_selected)
     {
         // @id_selected has no size given here, so its length is left to the data layer.
-        return new ZenrilinFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Get_Dropdown",
+        return new ZeusFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Get_Dropdown",
             "@id_updated:int", id_updated,
             "@cd_list_type:Varchar:35", cd_list_type,
             "@id_selected:Varchar", id_selected);
     }
 
-    public override ZenrilinFrameworkDAL.Data.SqlProcedure ZenrilinFW_Get_Dropdown(int id_updated, string cd_list_type, string id_selected, string ds_idiom)
+    public override ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_Get_Dropdown(int id_updated, string cd_list_type, string id_selected, string ds_idiom)
     {
-        return new ZenrilinFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Get_Dropdown",
+        return new ZeusFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Get_Dropdown",
             "@id_updated:int", id_updated,
             "@cd_list_type:Varchar:35", cd_list_type,
             "@id_selected:Varchar", id_selected,
             "@ds_idiom:Varchar:3", ds_idiom);
     }
 
-    public override ZenrilinFrameworkDAL.Data.SqlProcedure ZenrilinFW_Get_Dropdown(int id_updated, string cd_list_type, string id_selected, string id_parent, string ds_idiom)
+    public override ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_Get_Dropdown(int id_updated, string cd_list_type, string id_selected, string id_parent, string ds_idiom)
     {
-        return new ZenrilinFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Get_Dropdown",
+        return new ZeusFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Get_Dropdown",
             "@id_updated:int", id_updated,
             "@cd_list_type:Varchar:35", cd_list_type,
             "@id_selected:Varchar", id_selected,
             "@ds_idiom:Varchar:3", ds_idiom);
     }
 
-    public override ZenrilinFrameworkDAL.Data.SqlProcedure ZenrilinFW_Get_Dropdown(int id_updated, string cd_list_type, string id_selected, string id_parent, string cd_filter, string ds_idiom)
+    public override ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_Get_Dropdown(int id_updated, string cd_list_type, string id_selected, string id_parent, string cd_filter, string ds_idiom)
     {
         // In this overload @id_selected and @id_parent are declared as int, although strings are
         // passed in.
-        return new ZenrilinFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Get_Dropdown",
+        return new ZeusFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Get_Dropdown",
             "@id_updated:int", id_updated,
             "@cd_list_type:Varchar:35", cd_list_type,
             "@id_selected:int", id_selected,
@@ -207,15 +207,15 @@ public class AppDatabase : ZenrilinFrameworkDAL.Data.ISqlDatabase
             "@ds_idiom:varchar:3", ds_idiom);
     }
 
-    public override ZenrilinFrameworkDAL.Data.SqlProcedure ZenrilinFW_Get_AutoComplete(string id_selected)
+    public override ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_Get_AutoComplete(string id_selected)
     {
-        return new ZenrilinFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Get_AutoComplete",
+        return new ZeusFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Get_AutoComplete",
             "@id_selected:Varchar", id_selected);
     }
     
-    public override ZenrilinFrameworkDAL.Data.SqlProcedure ZenrilinFW_RoleUser_Check(object id_user)
+    public override ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_RoleUser_Check(object id_user)
     {
-        return new ZenrilinFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_RoleUser_Check",
+        return new ZeusFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_RoleUser_Check",
             "@id_user:int", id_user);
     }
 }
@@ -359,7 +359,7 @@ namespace AssemblyZenrilinSMTP
         }
 
         [Microsoft.SqlServer.Server.SqlProcedure]
-        public static int ZenrilinFW_Emailqueue_Send()
+        public static int ZeusFW_Emailqueue_Send()
         {
             // 1. send emails
             // 2. update info
@@ -369,7 +369,7 @@ namespace AssemblyZenrilinSMTP
 
             DataSet ds = new DataSet();
             AppDatabase dbCmd = new AppDatabase(@"server=devserver.example\SQL2008;database=Guestservices;uid=sa;password=<password>;");
-            ds = dbCmd.ZenrilinFW_Emailqueue_List().GetToData();
+            ds = dbCmd.ZeusFW_Emailqueue_List().GetToData();
 
             for (int i = 0; i <= ds.Tables[0].Rows.Count - 1; i++)
             {
@@ -441,7 +441,7 @@ namespace AssemblyZenrilinSMTP
                     am_sent = 1;
                     // The stored body is the one that was sent, which is the transformed HTML when
                     // the XSLT step ran.
-                    dbCmd.ZenrilinFW_Emailqueue_Update(id_email, am_sent_times, ds_body).Run();
+                    dbCmd.ZeusFW_Emailqueue_Update(id_email, am_sent_times, ds_body).Run();
                 }
             }
 
@@ -449,7 +449,7 @@ namespace AssemblyZenrilinSMTP
         }
 
         [Microsoft.SqlServer.Server.SqlProcedure]
-        public static int ZenrilinFW_EmailqueueUnit_Send(int id_email)
+        public static int ZeusFW_EmailqueueUnit_Send(int id_email)
         {
             // 1. send emails
             // 2. update info
@@ -463,7 +463,7 @@ namespace AssemblyZenrilinSMTP
             AppDatabase dbCmd = new AppDatabase("context connection=true");
             // Only the row or rows returned for this id_email are sent. The same id_email is used
             // when the row is updated.
-            ds = dbCmd.ZenrilinFW_Emailqueue_List(id_email).GetToData();
+            ds = dbCmd.ZeusFW_Emailqueue_List(id_email).GetToData();
 
             for (int i = 0; i <= ds.Tables[0].Rows.Count - 1; i++)
             {
@@ -528,7 +528,7 @@ namespace AssemblyZenrilinSMTP
                     am_sent = 1;
                     // The update uses the parameter id_email, because this loop does not read an
                     // id from the row.
-                    dbCmd.ZenrilinFW_Emailqueue_Update(id_email, am_sent_times, ds_body).Run();
+                    dbCmd.ZeusFW_Emailqueue_Update(id_email, am_sent_times, ds_body).Run();
                 }
             }
 
@@ -536,7 +536,7 @@ namespace AssemblyZenrilinSMTP
         }
 
         [Microsoft.SqlServer.Server.SqlProcedure]
-        public static int ZenrilinFW_Email_Send()
+        public static int ZeusFW_Email_Send()
         {
             // 1. send emails
             // 2. update info
@@ -550,7 +550,7 @@ namespace AssemblyZenrilinSMTP
             AppDatabase dbCmd = new AppDatabase("context connection=true");
             // Table 0 holds the messages and table 1 their attachments. The loop below relies on
             // both being returned, in that order.
-            ds = dbCmd.ZenrilinFW_Email_List().GetToData();
+            ds = dbCmd.ZeusFW_Email_List().GetToData();
 
 
             for (int i = 0; i <= ds.Tables[0].Rows.Count - 1; i++)
@@ -642,7 +642,7 @@ namespace AssemblyZenrilinSMTP
                     am_sent = 1;
                     // ds_message_fail is written as returned by Send, together with the raised
                     // send count and the log flag.
-                    dbCmd.ZenrilinFW_Email_Update(id_email, in_resent, ds_message_fail, in_email_log).Run();
+                    dbCmd.ZeusFW_Email_Update(id_email, in_resent, ds_message_fail, in_email_log).Run();
                 }
 
                 // Files whose flag is 1 are deleted whether or not Send succeeded.

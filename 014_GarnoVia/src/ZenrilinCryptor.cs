@@ -9,7 +9,7 @@ namespace GarnoVia
     public class ZenrilinCryptor
     {
         private string SeedKeyValue;
-        private StringBuilder ResultValue;
+        private StringBuilder ResultValue = new StringBuilder();
 
         [ComVisible(true)]
         public override string ToString()

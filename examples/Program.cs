@@ -1,0 +1,25 @@
+using System;
+
+namespace Examples
+{
+    /// <summary>
+    /// Does a caller's part for each library: the first argument picks the library, the rest are its inputs.
+    /// </summary>
+    static partial class Program
+    {
+        static int Main(string[] args)
+        {
+            string parte = args.Length > 0 ? args[0] : "";
+            string[] resto = args.Length > 1 ? System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Skip(args, 1)) : new string[0];
+            switch (parte)
+            {
+                case "004": return ZeusSendMail(resto);
+                case "012": return LanreDor(resto);
+                case "014": return GarnoVia(resto);
+                default:
+                    Console.WriteLine("Uso: Examples.exe <parte> [argumentos]   (partes: 004 012 014 ...)");
+                    return 1;
+            }
+        }
+    }
+}
