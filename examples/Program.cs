@@ -14,10 +14,11 @@ namespace Examples
             switch (parte)
             {
                 case "004": return ZeusSendMail(resto);
+                case "009": return MiroLia(resto);
                 case "012": return LanreDor(resto);
                 case "014": return GarnoVia(resto);
                 default:
-                    Console.WriteLine("Uso: Examples.exe <parte> [argumentos]   (partes: 004 012 014 ...)");
+                    Console.WriteLine("Uso: Examples.exe <parte> [argumentos]   (partes: 004 009 012 014 ...)");
                     return 1;
             }
         }
