@@ -82,7 +82,7 @@ namespace AppUpdater
 
         public void UpdateParameterConfiguration(string updateURL)
         {
-            string path = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "..\\Config\\Zeus_wrapper.xml";
+            string path = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "..\\config\\" + Product + ".xml";
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
             doc.LoadXml(File.ReadAllText(path));

@@ -48,6 +48,11 @@ namespace AppUpdater
             return success;
         }
 
+        public void ChangeParameter(string updateURL)
+        {
+            Config.UpdateParameterConfiguration(updateURL);
+        }
+
         private void ProgressChanged(Action<int, string> progressChange, int currentProgress, int range, int progressRelative)
         {
             var result = (range * progressRelative) / 100;

@@ -14,7 +14,7 @@ namespace AppUpdater
 
         public void Install(string targetFolder)
         {
-            var destinyFile = targetFolder + Path.GetFileName(_manifestFile.UrlDownload);
+            var destinyFile = Path.Combine(targetFolder, Path.GetFileName(_manifestFile.UrlDownload));
             if (File.Exists(FileName))
             {
                 var fileDescarga = new FileInfo(FileName).Name;

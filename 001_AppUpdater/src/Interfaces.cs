@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 
@@ -52,6 +53,31 @@ namespace AppUpdater
         void DownloadFileAsync(Uri address, string fileName);
 
         void DownloadFile(Uri address, string fileName);
+    }
+
+    public interface IProcessAdapter
+    {
+        Process Start(string fileName, string arguments);
+        string GetExecutableName();
+    }
+
+    public interface IAppProcess
+    {
+        void Start(string[] args);
+    }
+
+    public interface IMainForm
+    {
+        string Title { get; set; }
+        string Description { get; set; }
+        void HideGetParameter(string message);
+        void GetUrlUpdate(string url);
+        void HideProgressBar();
+        void ShowProgressBar();
+        void Download();
+        void TitleProgress(string title);
+        void Close();
+        void MenssageboxError(string message);
     }
 
     public enum TypeManifest

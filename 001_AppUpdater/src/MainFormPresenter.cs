@@ -60,9 +60,8 @@ namespace AppUpdater
         public void Download()
         {
             int currentProgress = 0;
-            int rankByFile = 100 / _manifest.ManifestFiles.Count;
-
             ManifestFilesCollection manifestDownload = _manifest.ManifestFiles.GetUpdatable(_artifactsInstalled);
+            int rankByFile = 100 / Math.Max(1, manifestDownload.Count);
 
             var manifestFilesMerged = new ManifestFilesCollection();
             //Loop through each file
@@ -101,7 +100,7 @@ namespace AppUpdater
         private bool ValidateTypeManifest(ManifestFile file)
         {
             bool isValid = true;
-            if (file.Type == TypeManifest.File && Path.GetExtension(file.UrlDownload) != ".zip")
+            if (file.Type == TypeManifest.Zip && Path.GetExtension(file.UrlDownload) != ".zip")
             {
                 isValid = false;
                 ShowErrorMessage(string.Format(_InvalidTypeManifestNotFoundMessage, file.UrlDownload));

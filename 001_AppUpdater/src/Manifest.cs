@@ -1,0 +1,9 @@
+namespace AppUpdater
+{
+    public class Manifest
+    {
+        public bool UnAttended { get; set; }
+
+        public ManifestFilesCollection ManifestFiles { get; set; } = new ManifestFilesCollection();
+    }
+}
