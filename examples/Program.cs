@@ -14,6 +14,7 @@ namespace Examples
             switch (parte)
             {
                 case "004": return ZeusSendMail(resto);
+                case "007": return Zenrilin(resto);
                 case "009": return MiroLia(resto);
                 case "012": return LanreDor(resto);
                 case "014": return GarnoVia(resto);

@@ -2,7 +2,6 @@ using RestSharp;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using Zenrilin.IdentityManager.Keycloak.Exceptions;
 using Zenrilin.IdentityManager.Keycloak.Model;
 
 namespace Zenrilin.IdentityManager.Keycloak

@@ -31,7 +31,8 @@ namespace Zenrilin.IdentityManager.Keycloak
                 _restClient = new RestClient(serverUrl + "/realms/" + realm + "/");
             }
 
-            if (!string.IsNullOrEmpty(clientId) && !string.IsNullOrEmpty(clientSecret))
+            // RestSharp 106.15 replaces an Authorization header with Basic: the admin calls carry the Bearer token.
+            if (!isAdmin && !string.IsNullOrEmpty(clientId) && !string.IsNullOrEmpty(clientSecret))
                 _restClient.Authenticator = new HttpBasicAuthenticator(_config.ClientId, _config.ClientSecret);
             _tokenManager = new TokenManager(_config);
         }
@@ -454,10 +455,10 @@ namespace Zenrilin.IdentityManager.Keycloak
 
         private static JsonWebKey GetCertificateToken(string serverUrl, string realm, string token)
         {
-            if (certificates == null)
+            var headers = Jose.JWT.Headers(token);
+            var kid = headers["kid"];
+            if (certificates == null || !certificates.Kid.Equals(kid))
             {
-                var headers = Jose.JWT.Headers(token);
-                var kid = headers["kid"];
                 certificates = GetCertificate(serverUrl, realm).Keys.Where(k => k.Kid.Equals(kid)).Single();
             }
 
