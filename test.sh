@@ -3,11 +3,19 @@
 set -eu
 cd "$(dirname "$0")"
 dotnet build EnterpriseApplications.sln -nologo -v q
+# PostgreSQL, database/ and the SQL Server stand-in; stopped at the end when this run started them.
+SERVICES_UP=0
+bash database/services.sh status && SERVICES_UP=1
+cleanup() {
+  [ -z "${XVFB_PID:-}" ] || kill "$XVFB_PID" 2>/dev/null || true
+  [ "$SERVICES_UP" = 1 ] || bash database/services.sh stop
+}
+trap cleanup EXIT
+bash database/services.sh start
 export MONO_IOMAP=all
 if [ -z "${DISPLAY:-}" ]; then
   Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
   XVFB_PID=$!
-  trap 'kill $XVFB_PID 2>/dev/null || true' EXIT
   export DISPLAY=:99
   sleep 1
 fi

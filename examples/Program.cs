@@ -18,8 +18,9 @@ namespace Examples
                 case "009": return MiroLia(resto);
                 case "012": return LanreDor(resto);
                 case "014": return GarnoVia(resto);
+                case "015": return ZeusTools(resto);
                 default:
-                    Console.WriteLine("Uso: Examples.exe <parte> [argumentos]   (partes: 004 009 012 014 ...)");
+                    Console.WriteLine("Uso: Examples.exe <parte> [argumentos]   (partes: ver README)");
                     return 1;
             }
         }

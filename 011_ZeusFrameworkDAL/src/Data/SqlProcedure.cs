@@ -635,9 +635,8 @@ namespace ZeusFrameworkDAL.Data
             using (SqlConnection cnn = new SqlConnection(Database.ConnectionString))
             {
                 SqlTransaction trans = null;
-                trans = cnn.BeginTransaction("GetXmlDocument");
-
                 ProcedureBegin(cnn);
+                trans = cnn.BeginTransaction("GetXmlDocument");
                 Command.Transaction = trans;
                 using (SqlDataReader dr = Command.ExecuteReader())
                 {
@@ -675,6 +674,7 @@ namespace ZeusFrameworkDAL.Data
 
                             
                         }
+                          dr.Close();
                           trans.Commit();
                     }
 
@@ -691,6 +691,7 @@ namespace ZeusFrameworkDAL.Data
                         sbXml.Append("<message>" + ex.Message + "</message>");
                         sbXml.Append("</" + XML_NODE_CODERROR + ">");
                         sbXml.Append("</" + XML_NODE_ROOT + ">");
+                        dr.Close();
                         trans.Rollback();
                         
                     }
