@@ -19,7 +19,7 @@ using FRNetToVB6.Properties;
 
 namespace FRNetToVB6 {
     /// <summary>
-    /// Every format has an explicit number running 0 to 14 with no gaps. Reordering the members
+    /// Every format has an explicit number running 0 to 14 with no gaps; TODOS (15) stands for no single format. Reordering the members
     /// keeps their values, but renumbering one changes which format any stored or passed integer
     /// selects.
     /// </summary>
@@ -38,7 +38,8 @@ namespace FRNetToVB6 {
         Pdf_Export = 11,
         RichText_Export = 12,
         Text_Export = 13,
-        Xml_Export = 14
+        Xml_Export = 14,
+        TODOS = 15
     }
 
     /// <summary>

@@ -438,37 +438,37 @@ namespace FRNetToVB6
         /// <summary>
         /// Obtiene el Icono Respectivo Dependiendo del Tipo de Menú que Envié como Parámetro.
         /// </summary>
-        /// <param name="MenuType">Es de tipo Enumerable, y puede contener dos valores ZEUS o SIESA</param>
+        /// <param name="MenuType">Es de tipo Enumerable, y puede contener dos valores ZENRILIN o BRIDEVIK</param>
         /// <returns>Devuelve un Icono</returns>
         public static Icon GetFormIcon(ApplicationType MenuType)
         {
-            // Only SIESA is picked out; every other ApplicationType value, including any added
-            // later, gets the ZEUS icon.
+            // Only BRIDEVIK is picked out; every other ApplicationType value, including any added
+            // later, gets the ZENRILIN icon.
             switch (MenuType)
             {
-                case ApplicationType.SIESA:
-                    return global::FRNetToVB6.Properties.Resources.Ico_Siesa;
+                case ApplicationType.BRIDEVIK:
+                    return global::FRNetToVB6.Properties.Resources.Ico_Bridevik;
                 default:
-                    // ZEUS
-                    return global::FRNetToVB6.Properties.Resources.Ico_Zeus;
+                    // ZENRILIN
+                    return global::FRNetToVB6.Properties.Resources.Ico_Zenrilin;
             }
         }
 
         /// <summary>
         /// Obtiene el Logo Respectivo Dependiendo del Tipo de Menú que Envié como Parámetro.
         /// </summary>
-        /// <param name="MenuType">Es de tipo Enumerable, y puede contener dos valores ZEUS o SIESA</param>
+        /// <param name="MenuType">Es de tipo Enumerable, y puede contener dos valores ZENRILIN o BRIDEVIK</param>
         /// <returns>Devuelve un Logo</returns>
         public static Bitmap GetFormLogo(ApplicationType MenuType)
         {
-            // Like the icon, any value other than SIESA falls back to the ZEUS logo.
+            // Like the icon, any value other than BRIDEVIK falls back to the ZENRILIN logo.
             switch (MenuType)
             {
-                case ApplicationType.SIESA:
-                    return global::FRNetToVB6.Properties.Resources.SIESA;
+                case ApplicationType.BRIDEVIK:
+                    return global::FRNetToVB6.Properties.Resources.BRIDEVIK;
                 default:
-                    // ZEUS
-                    return global::FRNetToVB6.Properties.Resources.ZEUS;
+                    // ZENRILIN
+                    return global::FRNetToVB6.Properties.Resources.ZENRILIN;
             }
         }
 

@@ -337,17 +337,17 @@ namespace ValdeNor
             }
         }
         /// <summary>
-        /// Only BRIDEVIK, in any case, gives the Bridevik type. Everything else, including an empty
-        /// value, is Standard.
+        /// Only BRIDEVIK, in any case, gives the BRIDEVIK type. Everything else, including an empty
+        /// value, is the default ZENRILIN.
         /// </summary>
         private static ApplicationType GetMenuType(string value)
         {
             switch (value.ToUpper())
             {
                 case "BRIDEVIK":
-                    return ApplicationType.Bridevik;
+                    return ApplicationType.BRIDEVIK;
                 default:
-                    return ApplicationType.Standard;
+                    return ApplicationType.ZENRILIN;
             }
         }
         /// <summary>
