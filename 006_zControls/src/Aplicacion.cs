@@ -263,8 +263,20 @@ namespace zControls
 		}
 
 		/// <summary>
-		/// Sends through smtp.gmail.com with SSL and the sender's own credentials; any failure is
-		/// shown to the user and reported as false, never thrown.
+		/// Cliente SMTP de los correos del framework: la clave ServidorCorreo del app.config ("servidor[:puerto]")
+		/// y CorreoSSL ("false" lo apaga); sin ellas, smtp.gmail.com con SSL.
+		/// </summary>
+		internal static SmtpClient clienteCorreo()
+		{
+			string[] servidor = Clases.ZArchivoConfiguracion.getValorConfiguracion("ServidorCorreo", "smtp.gmail.com").Split(':');
+			SmtpClient smtp = servidor.Length > 1 ? new SmtpClient(servidor[0], int.Parse(servidor[1])) : new SmtpClient(servidor[0]);
+			smtp.EnableSsl = Clases.ZArchivoConfiguracion.getValorConfiguracion("CorreoSSL", "true") != "false";
+			return smtp;
+		}
+
+		/// <summary>
+		/// Sends through the framework's mail server (clienteCorreo) with the sender's own credentials; any
+		/// failure is shown to the user and reported as false, never thrown.
 		/// </summary>
 		public static Boolean enviarCorreoLocal(string from_email, string password_from_email, string to_email,
 													string subject, string body, string[] attachments_paths)
@@ -289,8 +301,7 @@ namespace zControls
 						message.Attachments.Add(attach);
 					}
 				}
-				SmtpClient smtp = new SmtpClient("smtp.gmail.com");
-				smtp.EnableSsl = true;
+				SmtpClient smtp = clienteCorreo();
 				smtp.UseDefaultCredentials = false;
 				smtp.Credentials = (System.Net.ICredentialsByHost)
 							new System.Net.NetworkCredential(from_email, password_from_email);

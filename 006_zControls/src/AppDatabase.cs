@@ -1,5 +1,5 @@
 using System;
-using Arquitectura.Framework.Data;
+using ZeusFrameworkDAL.Data;
 using System.Data.SqlClient;
 
 public class AppDatabase : ISqlDatabase
@@ -11,7 +11,7 @@ public class AppDatabase : ISqlDatabase
     public AppDatabase(string ConnectionString)
     {
         base.ConnectionString = ConnectionString;
-        base.Trace = new Arquitectura.Framework.Data.SqlTrace();
+        base.Trace = new ZeusFrameworkDAL.Data.SqlTrace();
     }
 
 
@@ -48,7 +48,7 @@ public class AppDatabase : ISqlDatabase
     /// <param name="storedProcedure"></param>
     /// <param name="parameters"></param>
     /// <returns>SqlProcedure</returns>
-    public static SqlProcedure ZenrilinFW_Global_Method(string storedProcedure, object[] parameters)
+    public static SqlProcedure ZeusFW_Global_Method(string storedProcedure, params object[] parameters)
     {
         //creando objeto de acceso a la base de datos
         AppDatabase AppDatabase = new AppDatabase(con);
@@ -124,10 +124,113 @@ public class AppDatabase : ISqlDatabase
     /// <param name="ds_login"></param>
     /// <param name="ds_password"></param>
     /// <returns>SqlProcedure</returns>
-    public SqlProcedure ZenrilinFW_Users_Login_Validate(
+    public override SqlProcedure ZeusFW_Users_Login_Validate(
         object ds_login, object ds_password)
     {
         return new SqlProcedure(this, "ZenrilinFW_Validacion_Login_Usuario", "@ds_login:varchar:50", ds_login, "@ds_password:varchar:40", ds_password);
+    }
+
+    #endregion
+
+
+    #region ZeusFW_Methods
+
+    public override SqlProcedure ZeusFW_Users_AutoLogin(object id_user, object id_updated)
+    {
+        return new SqlProcedure(this, "ZeusFW_Users_AutoLogin", "@id_user:int", id_user, "@id_updated:int", id_updated);
+    }
+
+    public override SqlProcedure ZeusFW_User_Get(object id_user)
+    {
+        return new SqlProcedure(this, "ZeusFW_User_Get", "@id_user:int", id_user);
+    }
+
+    public override SqlProcedure ZeusFW_TraceShow_Get(object in_trace, object ds_login, object ds_password, object id_user, object id_session_support)
+    {
+        return new SqlProcedure(this, "ZeusFW_TraceShow_Get", "@in_trace:int", in_trace, "@ds_login:varchar:50", ds_login,
+            "@id_user:int", id_user, "@id_session_support:int", id_session_support, "@ds_password:varchar:50", ds_password);
+    }
+
+    /// <summary>
+    /// Menú principal del usuario (zFormInicio.crearElementosDelMenu)
+    /// </summary>
+    public override SqlProcedure ZeusFW_Menu_Get(object id_user, object ds_language)
+    {
+        return new SqlProcedure(this, "ZeusFW_Menu_Get", "@id_user:int", id_user, "@ds_idiom:char:3", ds_language);
+    }
+
+    public override SqlProcedure ZeusFW_Users_Permissions_Check(object id_session, object cd_section_page, object ds_page_name,
+        object id_user, object cd_section_user, object in_super_admin, object ds_idiom)
+    {
+        return new SqlProcedure(this, "ZeusFW_Users_Permissions_Check", "@id_session:varchar:200", id_session,
+            "@ds_page_name:varchar:50", ds_page_name, "@cd_section_page:varchar:15", cd_section_page, "@id_user:int", id_user,
+            "@cd_section_user:varchar:15", cd_section_user, "@in_super_admin:int", in_super_admin, "@ds_idiom:varchar:4", ds_idiom);
+    }
+
+    public override SqlProcedure ZeusFW_Session_Save(object id_session, object id_updated)
+    {
+        return new SqlProcedure(this, "ZeusFW_Session_Save", "@id_session:Varchar:200", id_session, "@id_updated:int", id_updated);
+    }
+
+    public override SqlProcedure ZeusFW_Get_Dropdown(int id_updated, string cd_list_type, string id_selected)
+    {
+        return new SqlProcedure(this, "ZeusFW_Get_Dropdown", "@id_updated:int", id_updated, "@cd_list_type:Varchar:35", cd_list_type,
+            "@id_selected:Varchar", id_selected);
+    }
+
+    public override SqlProcedure ZeusFW_Get_Dropdown(int id_updated, string cd_list_type, string id_selected, string ds_idiom)
+    {
+        return new SqlProcedure(this, "ZeusFW_Get_Dropdown", "@id_updated:int", id_updated, "@cd_list_type:Varchar:35", cd_list_type,
+            "@id_selected:Varchar", id_selected, "@ds_idiom:Varchar:3", ds_idiom);
+    }
+
+    public override SqlProcedure ZeusFW_Get_Dropdown(int id_updated, string cd_list_type, string id_selected, string id_parent, string ds_idiom)
+    {
+        return new SqlProcedure(this, "ZeusFW_Get_Dropdown", "@id_updated:int", id_updated, "@cd_list_type:Varchar:35", cd_list_type,
+            "@id_selected:Varchar", id_selected, "@ds_idiom:Varchar:3", ds_idiom);
+    }
+
+    public override SqlProcedure ZeusFW_Get_Dropdown(int id_updated, string cd_list_type, string id_selected, string id_parent, string cd_filter, string ds_idiom)
+    {
+        return new SqlProcedure(this, "ZeusFW_Get_Dropdown", "@id_updated:int", id_updated, "@cd_list_type:Varchar:35", cd_list_type,
+            "@id_selected:int", id_selected, "@id_parent:int", id_parent, "@cd_filter:varchar:200", cd_filter, "@ds_idiom:varchar:3", ds_idiom);
+    }
+
+    public override SqlProcedure ZeusFW_TraceSession_Save(object id_session, object ds_stream, object id_updated)
+    {
+        return new SqlProcedure(this, "ZeusFW_TraceSession_Save", "@id_session:varchar:100", id_session,
+            "@ds_stream:varchar:1000000", ds_stream, "@id_updated:int", id_updated);
+    }
+
+    public override SqlProcedure ZeusFW_Image_Config(object cd_image, object id_updated)
+    {
+        return new SqlProcedure(this, "ZeusFW_Image_Config", "@cd_image:varchar:25", cd_image, "@id_updated:int", id_updated);
+    }
+
+    public override SqlProcedure ZeusFW_UploadIndex_save(object cd_image, object id_picture, object ds_file_extension, object ds_full_path,
+        object ds_relative_path, object ds_title, object ds_title_en, object ds_description, object ds_description_en,
+        object cd_image_width, object cd_image_height, object id_updated)
+    {
+        return new SqlProcedure(this, "ZeusFW_UploadIndex_save", "@cd_image:varchar:25", cd_image, "@id_picture:int", id_picture,
+            "@ds_file_extension:varchar:8", ds_file_extension, "@ds_full_path:varchar:2000", ds_full_path,
+            "@ds_relative_path:varchar:2000", ds_relative_path, "@ds_title:varchar:500", ds_title, "@ds_title_en:varchar:500", ds_title_en,
+            "@ds_description:varchar:6000", ds_description, "@ds_description_en:varchar:6000", ds_description_en,
+            "@cd_image_width:int", cd_image_width, "@cd_image_height:int", cd_image_height, "@id_updated:int", id_updated);
+    }
+
+    public override SqlProcedure ZeusFW_Get_AutoComplete(string id_selected)
+    {
+        return new SqlProcedure(this, "ZeusFW_Get_AutoComplete", "@id_selected:Varchar", id_selected);
+    }
+
+    public override SqlProcedure ZeusFW_RoleUser_Check(object id_user)
+    {
+        return new SqlProcedure(this, "ZeusFW_RoleUser_Check", "@id_user:int", id_user);
+    }
+
+    public override SqlProcedure ZeusFW_ApplicationConfig_Check()
+    {
+        return new SqlProcedure(this, "ZeusFW_ApplicationConfig_Check");
     }
 
     #endregion

@@ -52,7 +52,7 @@ namespace zControls
             // zPictureBox1
             // 
             this.zPictureBox1.CargarImagenConDobleClic = false;
-            this.zPictureBox1.Image = zControls.Properties.Resources.ZENRILIN1;
+            this.zPictureBox1.Image = zControls.Properties.Resources.ZEUS1;
             this.zPictureBox1.Location = new System.Drawing.Point(15, 8);
             this.zPictureBox1.Name = "zPictureBox1";
             this.zPictureBox1.NombreCampo = zControls.Lenguajes.en_US.String1;

@@ -63,7 +63,7 @@ namespace zControls
                 // image reset below is skipped too.
                 this.hilo.Abort();
                 // This puts back the resting icon that the designer assigns.
-                this.zPictureBox1.Image = Properties.Resources.ZENRILIN1;
+                this.zPictureBox1.Image = Properties.Resources.ZEUS1;
             }
             catch
             { }
@@ -75,7 +75,7 @@ namespace zControls
         ///</summary>
         public void cambiarImagen()
         {
-            this.zPictureBox1.Image = Properties.Resources.Zenrilin_01;
+            this.zPictureBox1.Image = Properties.Resources.Zeus_01;
         }
 
         private void salir_Click(object sender, EventArgs e)

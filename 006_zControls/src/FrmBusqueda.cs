@@ -83,6 +83,9 @@ namespace zControls
                 comboBox5.DataSource = oBuscar.dResultado.Tables[4];
                 zList1.ValueMember = "ds_parametro";
                 zList1.DisplayMember = "ds_nombre";
+                // Mono leaves a bound list without selection; the search then ignores the typed
+                // value. The first field is selected, as .NET does on binding.
+                if (zList1.Items.Count > 0) zList1.SelectedIndex = 0;
                 // Each combo shows its table's second column and stores the first, so every one of
                 // those tables needs at least two columns.
                 comboBox3.DisplayMember = oBuscar.dResultado.Tables[1].Columns[1].ToString();
@@ -575,6 +578,9 @@ namespace zControls
             // 
             // zNumericUpDown1
             // 
+            // Mono validates every child when a form closes, whatever AutoValidate says, and this
+            // control's check needs a zForm around it.
+            this.zNumericUpDown1.CausesValidation = false;
             this.zNumericUpDown1.ForeColor = Color.FromArgb(50, 80, 107);
             this.zNumericUpDown1.Location = new Point(34, 2);
             this.zNumericUpDown1.Margin = new Padding(3, 3, 10, 3);

@@ -247,7 +247,7 @@ namespace zControls
 		/// PREGUNTA - Pregunta en un círculo sombreado de interrogación
 		/// </param>
 		/// <param name="textoAdicional">Envío de un texto adicional con la descripción del error.</param>
-		void mostrarMensaje(string mensaje, bool traducir, string tipo, string textoAdicional);
+		void mostrarMensaje(string mensaje, bool traducir, string tipo, string textoAdicional = null);
 
 		/// <summary>
 		/// Sets the control states for the current nombreEstadoActual.

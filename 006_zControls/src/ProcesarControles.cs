@@ -9,7 +9,6 @@ using zControls.Clases;
 using zControls.Clases.Estados.EstadosZBoton;
 using zControls.Clases.GrupoZPropiedad;
 using zControls.Clases.GruposZControls;
-using zControls.Clases.ZListxQuery;
 using Control = System.Windows.Forms.Control;
 
 namespace zControls
@@ -221,12 +220,12 @@ namespace zControls
                             | BindingFlags.GetField, null,
                             ObjectoAProcesar, new object[] { });
 
-                        GrupoZPropiedad.ColeccionGruposZPropiedad controles =
-                             (GrupoZPropiedad.ColeccionGruposZPropiedad)campo.FieldType.GetField("colzPropiedadesLocales",
+                        Clases.GrupoZPropiedad.ColeccionGruposZPropiedad controles =
+                             (Clases.GrupoZPropiedad.ColeccionGruposZPropiedad)campo.FieldType.GetField("colzPropiedadesLocales",
                                                                         BindingFlags.NonPublic
                                                                         | BindingFlags.Instance).GetValue(controlObject);
 
-                        foreach (GrupoZPropiedad.GrupozPropiedad item in controles)
+                        foreach (Clases.GrupoZPropiedad.GrupozPropiedad item in controles)
                         {
                             List<SqlParameter> parametros = item.getParametros(ObjectoAProcesar.nombreGrupoActivo);
                             if (parametros != null)
@@ -482,6 +481,10 @@ namespace zControls
                     {
                         try
                         {
+                            // "Enviar a impresora" del zbImprimirReporte manda el reporte a la impresora en lugar
+                            // de la vista previa.
+                            rpt.EnviarAImpresora = ObjectoAProcesar.grupoActivo.TipoImpresionReporte == TipoImpresionReporte.MandarAImpresora;
+                            rpt.OcultarImpresionEnPantalla = rpt.EnviarAImpresora;
                             ZReporteFRNet.ImprimirRpt(rpt);
                             return true;
                         }
@@ -572,11 +575,11 @@ namespace zControls
                             ObjectoAProcesar, new object[] { });
 
 
-                        GrupoZPropiedad.ColeccionGruposZPropiedad controles =
-                             (GrupoZPropiedad.ColeccionGruposZPropiedad)campo.FieldType.GetField("colzPropiedadesLocales",
+                        Clases.GrupoZPropiedad.ColeccionGruposZPropiedad controles =
+                             (Clases.GrupoZPropiedad.ColeccionGruposZPropiedad)campo.FieldType.GetField("colzPropiedadesLocales",
                                                                         BindingFlags.NonPublic
                                                                         | BindingFlags.Instance).GetValue(controlObject);
-                        foreach (GrupoZPropiedad.GrupozPropiedad item in controles)
+                        foreach (Clases.GrupoZPropiedad.GrupozPropiedad item in controles)
                         {
                             ColeccionGruposZControls controlesGrupo = item.colGruposZControls;
                             foreach (GrupoZControl itemControl in controlesGrupo)

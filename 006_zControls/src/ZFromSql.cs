@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using Arquitectura.Framework.Data;
+using ZeusFrameworkDAL.Data;
 
 namespace zControls
 {
@@ -8,7 +8,7 @@ namespace zControls
     /// </summary>
     public class ZFromSql
     {
-        internal Arquitectura.Framework.Data.ISqlDatabase IDatabase;
+        internal ZeusFrameworkDAL.Data.ISqlDatabase IDatabase;
 
         public ZFromSql()
         {

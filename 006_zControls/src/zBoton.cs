@@ -292,6 +292,7 @@ namespace zControls
             {
                 if (String.IsNullOrEmpty(this.accion))
                 {
+                    this.accionHabilitada = true;
                     this.habilitaDeshabilita(true);
                     return;
                 }

@@ -5,9 +5,8 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
-using Arquitectura.Framework.Security;
 using zControls.Clases.Estados.EstadosZCalendario;
-using Arquitectura.Framework.Data;
+using ZeusFrameworkDAL.Data;
 
 namespace zControls
 {
@@ -32,7 +31,7 @@ namespace zControls
         DesignerSerializationVisibility(DesignerSerializationVisibility.Content),
         Editor(typeof(zControls.Clases.Estados.EstadosZCalendario.EditorEstadosZCalendario), typeof(System.Drawing.Design.UITypeEditor))
         ]
-        public virtual EstadosZCalendario.ColeccionEstadosZCalendario ListaEstadosZCalendario
+        public virtual Clases.Estados.EstadosZCalendario.ColeccionEstadosZCalendario ListaEstadosZCalendario
         {
             get { return colEstadosZCalendario; }
         }
@@ -40,8 +39,8 @@ namespace zControls
         #endregion
 
         private System.Collections.Generic.Dictionary<string, object> datos;
-        private EstadosZCalendario.ColeccionEstadosZCalendario
-            colEstadosZCalendario = new EstadosZCalendario.ColeccionEstadosZCalendario();
+        private Clases.Estados.EstadosZCalendario.ColeccionEstadosZCalendario
+            colEstadosZCalendario = new Clases.Estados.EstadosZCalendario.ColeccionEstadosZCalendario();
 
         #region variables diseño
 
@@ -268,7 +267,7 @@ namespace zControls
             System.Windows.Forms.Panel estado;
             zLabel descripcion;
 
-            foreach (EstadosZCalendario.EstadoZCalendario estadoZCalendario in this.ListaEstadosZCalendario)
+            foreach (Clases.Estados.EstadosZCalendario.EstadoZCalendario estadoZCalendario in this.ListaEstadosZCalendario)
             {
                 //incremental de Y
                 if (tmpAux >= (132+74+19))
@@ -304,7 +303,7 @@ namespace zControls
         /// <summary>
         /// Maps a state's colour name to a drawing colour. Any name not listed gives Transparent.
         /// </summary>
-        public System.Drawing.Color setColor(EstadosZCalendario.EstadoZCalendario estadoZCalendario)
+        public System.Drawing.Color setColor(Clases.Estados.EstadosZCalendario.EstadoZCalendario estadoZCalendario)
         {
             System.Drawing.Color color = System.Drawing.Color.Transparent;
             switch (estadoZCalendario.ColorEstado.ToString())
@@ -360,7 +359,7 @@ namespace zControls
                     if (rbtn.Text.Equals(auxDia))
                     {
                         //recorrido de lista de estados
-                        foreach (EstadosZCalendario.EstadoZCalendario estadoZCalendario in this.ListaEstadosZCalendario)
+                        foreach (Clases.Estados.EstadosZCalendario.EstadoZCalendario estadoZCalendario in this.ListaEstadosZCalendario)
                         {
                             if (estadoZCalendario.NombreEstado.ToString().Equals(estado))
                             {

@@ -179,14 +179,14 @@ namespace zControls
                     }
                     parametroSQL.ParameterName = "@" + g.ParametroSP;
                     // With GuardarComoBoolean set, the parameter carries Checked; otherwise it
-                    // carries the caption Text whether the box is checked or not.
+                    // carries the caption Text when the box is checked and an empty text when not.
                     if (guardarComoBoolean)
                     {
                         parametroSQL.Value = this.Checked;
                     }
                     else
                     {
-                        parametroSQL.Value = this.Text;
+                        parametroSQL.Value = this.Checked ? this.Text : string.Empty;
                     }
 
                     return parametroSQL;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using Arquitectura.Framework.Data;
+using ZeusFrameworkDAL.Data;
 using System.Drawing.Design;
 using System.ComponentModel;
 using zControls.Clases;
@@ -461,6 +461,12 @@ namespace zControls
         {
             try
             {
+                // Mono re-creates the windows of a form made an MDI child without their stacking,
+                // which leaves BarraZ over the buttons placed on it. Raising every control from the
+                // bottom one up restores it and leaves the collection order as it was.
+                Control[] capas = new Control[this.Controls.Count];
+                this.Controls.CopyTo(capas, 0);
+                for (int i = capas.Length - 1; i >= 0; i--) capas[i].BringToFront();
                 // FormHeight keeps the designed height with the bar counted in.
                 // BarraMensajeVisible sizes the form from this value afterwards, so it must be
                 // read before the height is reduced on the next line.

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
-using Arquitectura.Framework.Data;
+using ZeusFrameworkDAL.Data;
 using zControls.zForms;
 
 
@@ -162,11 +162,11 @@ namespace zControls
                             classmd5 = new Clases.ClassMD5();
                             contraseña = classmd5.getMd5(ds_password);
                             break;
-                        case ValidacionIngreso.ZenrilinHoteles:
+                        case ValidacionIngreso.ZeusHoteles:
                             contraseña = Aplicacion.encriptarHoteles(ds_password);
                             break;
                     }
-                    _result = this.Database.ZenrilinFW_Users_Login_Validate(ds_login, contraseña).GetRow();
+                    _result = this.Database.ZeusFW_Users_Login_Validate(ds_login, contraseña).GetRow();
 
                     Object _error;
                     if (_result.TryGetValue("ds_error", out _error))
@@ -185,7 +185,7 @@ namespace zControls
                                 System.Windows.Forms.MessageBox.Show("Debe especificar una versión para este Exe.", "Zenrilin Framework", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 return;
                             }
-                            Dictionary<string, object> _verificaversion = AppDatabase.ZenrilinFW_Global_Method("ZenrilinFW_Verificar_Version", "@ds_version:varchar", version).GetRow();
+                            Dictionary<string, object> _verificaversion = AppDatabase.ZeusFW_Global_Method("ZenrilinFW_Verificar_Version", "@ds_version:varchar", version).GetRow();
                             if (_verificaversion["Respuesta"].ToString().Equals("0"))
                             {
                                 if (System.Windows.Forms.MessageBox.Show("Se han hecho modificaciones en la estructura de la base de datos. Desea ver los cambios?", "Base alterada", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -250,7 +250,7 @@ namespace zControls
         // Agregado para guardar las acciones en un list 
         protected void setAccionesUsuario()
         {
-            DataSet _ds = AppDatabase.ZenrilinFW_Global_Method("ZenrilinFW_spUsuarios", "@op:varchar", "getAccionesUsrActual", "@id_usuario:int", Aplicacion.getUsuarioActual()["id_usuario"]).GetToData();
+            DataSet _ds = AppDatabase.ZeusFW_Global_Method("ZenrilinFW_spUsuarios", "@op:varchar", "getAccionesUsrActual", "@id_usuario:int", Aplicacion.getUsuarioActual()["id_usuario"]).GetToData();
             List<string> acciones = new List<string>();
 
             for (int i = 0; i < _ds.Tables[0].Rows.Count; i++)

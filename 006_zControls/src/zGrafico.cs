@@ -6,29 +6,11 @@ using System.ComponentModel;
 using System.Windows.Forms.Design;
 using zControls.Clases.GruposZBoton;
 using zControls.Clases.GruposZControls;
-using zControls.Clases.Estados.EstadosLoading;
-using zControls.Clases.Estados.EstadosForma;
-using zControls.Clases.Estados.EstadosZGrafico;
 using System.Drawing.Design;
-using zControls.Clases.Estados.EstadosGrupo;
-using zControls.Clases.Estados.EstadosZBuscador;
-using zControls.Clases.Estados.EstadosZGrid;
-using zControls.Clases.Estados.EstadosZNumbers;
-using zControls.Clases.Estados.EstadosZPassword;
-using zControls.Clases.Estados.EstadosZTexto;
-using zControls.Clases.Comunicacion.DelegadoNotificacionCambios;
-using Arquitectura.Framework.Data.Cliente;
-using Arquitectura.Framework.Data.Comunicacion.Procesos;
-using Arquitectura.Framework.Data.Comunicacion.Datos;
-using Arquitectura.Framework.Data.Confederacion;
 using System.Data.SqlClient;
-using Arquitectura.Framework.Data.Datos;
 using System.Drawing;
 using System.Windows.Forms.DataVisualization.Charting;
-using zControls.Clases.Comunicacion.Serialization;
-using zControls.Clases.Estados.EstadosBuscador;
 using zControls.Properties;
-using zControls.Clases.Manejadores;
 
 namespace zControls
 {
@@ -244,9 +226,7 @@ namespace zControls
                     this.ChartAreas[0].AxisY.Minimum = minY;
                     this.ChartAreas[0].AxisY.LabelStyle.ForeColor = Color.Black;
                     this.Series[0].ChartType = tipo;
-                    // The width is fixed here, so the anchoPorBarra argument is ignored on this
-                    // path.
-                    this.Series[0]["PointWidth"] = "0.3";
+                    this.Series[0]["PointWidth"] = anchoPorBarra.ToString();
                     this.Series[0].IsVisibleInLegend = false;
                     if (esCilindrica)
                     {

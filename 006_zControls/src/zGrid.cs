@@ -210,12 +210,13 @@ namespace zControls
                 if (Columns.Count > 0)
                 {
                     AutoGenerateColumns = false;
-                    DataSource = dt;
-                    // asigna el name a DataPropertyName de las columnas con mismo indice
+                    // asigna el name a DataPropertyName de las columnas con mismo indice, antes de ligar la
+                    // tabla (Mono no vuelve a leer las celdas ya ligadas cuando cambia DataPropertyName)
                     for (int indiceColumna = 0; indiceColumna < dt.Columns.Count; indiceColumna++)
                     {
                         Columns[indiceColumna].DataPropertyName = dt.Columns[indiceColumna].ColumnName;
                     }
+                    DataSource = dt;
                 }
                 else
                 {
@@ -245,8 +246,7 @@ namespace zControls
                                     //Si la celda es fecha
                                     case TipoDatoColumna.Fecha:
                                         // Example: with format "dd/MM/yyyy" a date becomes
-                                        // "05/03/2024". The cell is then rewritten as text, so the
-                                        // table column must accept a string.
+                                        // "05/03/2024".
                                         val_celda = string.Format("{0:" + ltnd.Formato + "}", Convert.ToDateTime(dr[indiceColumna]));
                                         break;
                                     //Si la celda es Numerica
@@ -261,9 +261,13 @@ namespace zControls
                                         val_celda = string.Format("{0:" + ltnd.Formato + "}", dr[indiceColumna].ToString());
                                         break;
                                 }
-                                // A conversion failure in any cell jumps to the catch, which
-                                // rebinds the table. Rows already rewritten keep their new values.
-                                dr[indiceColumna] = val_celda;
+                                // Only a text column takes the formatted text; a date or number
+                                // column keeps its value (the column's Format above shows it), since
+                                // the text would be parsed back in the machine's culture. A
+                                // conversion failure in any cell jumps to the catch, which rebinds
+                                // the table.
+                                if (dt.Columns[indiceColumna].DataType == typeof(string))
+                                    dr[indiceColumna] = val_celda;
                             }
                         }
                     }
@@ -579,8 +583,7 @@ namespace zControls
         /// </summary>
         public void GridToExcel(string NombreArchivo)
         {
-            // Exports with a semicolon separator, per the summary, by passing no extra option.
-            Aplicacion.GridToCSV(this, NombreArchivo, null);
+            Aplicacion.GridToCSV(this, NombreArchivo, ";");
         }
 
         /// <summary>

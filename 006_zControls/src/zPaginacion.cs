@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Arquitectura.Framework.Data;
+using ZeusFrameworkDAL.Data;
 
 namespace zControls
 {
@@ -124,13 +124,13 @@ namespace zControls
         }
 
         /// <summary>
-        /// Returns false when the grid has no DataSource, and then leaves grid and bar untouched.
+        /// Returns false when no grid is set, and then leaves the bar untouched.
         /// Table 0 holds the rows. Row 0 of table 1 holds the page number, size and total that the
         /// server settled on.
         /// </summary>
         protected bool asignarValores()
         {
-            if (zgrid.DataSource == null)
+            if (zgrid == null)
                 return false;
             zgrid.setValor(ds.Tables[0]);
             zTxtPag.Text = ds.Tables[1].Rows[0]["in_num_pagina"].ToString();

@@ -31,8 +31,10 @@ namespace zControls
            new zControls.Clases.GruposZControls.ColeccionGruposZControls();
         public zPictureBoxWebCam()
         {
-            InitializeComponent();
+            // Created before InitializeComponent: autoscaling there can already raise Resize,
+            // whose handler sets the capture size.
             zWebCamCapture = new ZeusWebCam.zWebCam();
+            InitializeComponent();
             zWebCamCapture.ImageCaptured += new zWebCam.WebCamEventHandler(WebCamCapture_ImageCaptured);
             // The capture size starts equal to the picture box. Resize later sets it from this
             // whole control, which includes the button strip below the picture.

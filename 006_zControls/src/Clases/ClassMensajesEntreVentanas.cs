@@ -67,9 +67,13 @@ namespace zControls.Clases
 
 
 
+        /// <summary>
+        /// The form's full type name, the same name enviar creates a closed window from (CompanyName is the
+        /// assembly's company, not the namespace, when the assembly names one, and always under Mono).
+        /// </summary>
         protected string obtenerNombreCompletoForma(zForm f)
         {
-            return f.CompanyName + "." + f.Name;
+            return f.GetType().FullName;
         }
 
         protected void desahabilitarRemitente()

@@ -135,8 +135,7 @@ namespace zControls.Clases
                 mensaje.Subject = "Error en la aplicación";
                 mensaje.Body = "INFORMACION DEL ERROR:\n\n" + datasetToString(this.ds);
 
-                SmtpClient SMTP_server = new SmtpClient("smtp.gmail.com");
-                SMTP_server.EnableSsl = true;
+                SmtpClient SMTP_server = Aplicacion.clienteCorreo();
                 SMTP_server.UseDefaultCredentials = false;
                 SMTP_server.Credentials = new System.Net.NetworkCredential("error-sender@mail.example", "<SMTP_PASSWORD>");
 

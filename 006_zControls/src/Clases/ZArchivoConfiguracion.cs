@@ -385,6 +385,25 @@ namespace zControls.Clases
         }
 
         /// <summary>
+        /// Valor de una clave de appSettings que no es una conexión (p. ej. ServidorCorreo); valorDefecto cuando
+        /// el archivo o la clave no existen.
+        /// </summary>
+        public static String getValorConfiguracion(String clave, String valorDefecto)
+        {
+            try
+            {
+                XmlDocument xmldoc = new XmlDocument();
+                xmldoc.LoadXml(IniCryptClass.Decode(File.ReadAllText(rutaAppConfig)));
+                XmlNode nodo = xmldoc.SelectSingleNode("configuration/appSettings/add[@key='" + clave + "']");
+                return nodo == null ? valorDefecto : nodo.Attributes["value"].Value;
+            }
+            catch (Exception)
+            {
+                return valorDefecto;
+            }
+        }
+
+        /// <summary>
         /// Outputs start empty so callers get empty strings when the key is missing or reading
         /// fails.
         /// </summary>

@@ -1,10 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
+using System.Net;
+using System.Net.Mail;
 using System.Windows.Forms;
 using zControls.zForms;
 using FastReport;
 using FastReport.Data;
+using FastReport.Export;
+using FastReport.Export.Pdf;
+using FastReport.Export.Text;
+using FastReport.Utils;
+using FRNetToVB6;
 
 namespace zControls.Clases
 {
@@ -36,9 +44,60 @@ namespace zControls.Clases
 
         private Dictionary<string, Object> dataRpt = null;
         private DataSet dsDatosRpt = null;
+
+        private static readonly string[] extensionesExportar = { ".csv", ".dbf", ".html", ".png", ".mht", ".odf", ".ods", ".odt",
+            ".xlsx", ".pptx", ".docx", ".pdf", ".rtf", ".txt", ".xml" };
+        #endregion
+
+        #region Propiedades
+        /// <summary>
+        /// Parámetros que ZReporteFRNet.ImprimirRpt pasa al reporte.
+        /// </summary>
+        public Dictionary<string, object> ParametrosRpt { get; set; } = new Dictionary<string, object>();
+
+        /// <summary>
+        /// Parámetros que el reporte trae definidos en su diccionario.
+        /// </summary>
+        public IEnumerable<Parameter> ParametrosInternosRpt
+        {
+            get { return rep.Parameters; }
+        }
+
+        public PreviewButtons BotonesDeshabilitado { get; set; } = PreviewButtons.None;
+        public bool OcultarImpresionEnPantalla { get; set; }
+        public bool EnviarAImpresora { get; set; }
+        public bool MostrarImpresoras { get; set; }
+        public bool ExportarArchivo { get; set; }
+        public eTipoArchivoExportar TipoArchivoExportar { get; set; } = eTipoArchivoExportar.TODOS;
+        public string NombreArchivoExportar { get; set; }
+        public bool AgregarExtensionDelArchivo { get; set; }
+        public bool EnviarCorreo { get; set; }
+        public string SendMail_Server { get; set; }
+        public int SendMail_Port { get; set; } = 25;
+        public string SendMail_User { get; set; }
+        public string SendMail_PassWord { get; set; }
+        public string SendMail_From { get; set; }
+        public string SendMail_Recipient { get; set; }
+        public string[] SendMail_CC { get; set; }
+        public string SendMail_Subjet { get; set; }
+        public string SendMail_Text { get; set; }
+        public bool SendMail_EnableSSL { get; set; }
+        /// <summary>
+        /// MAPI (cliente de correo de Windows) no existe fuera de Windows: el correo sale siempre por SMTP.
+        /// </summary>
+        public bool SendMail_UseMAPI { get; set; }
+        /// <summary>
+        /// El adjunto lleva el nombre del reporte en lugar del nombre del archivo exportado.
+        /// </summary>
+        public bool SendMail_AttachName { get; set; }
         #endregion
 
         #region Constructor
+
+        public ZReporte(string rCodigo)
+            : this(rCodigo, false)
+        {
+        }
 
         public ZReporte(string rCodigo, bool fromXML)
         {
@@ -333,11 +392,22 @@ namespace zControls.Clases
 
                 if (tieneErrores == false)
                 {
-           
-                    // The report is shown inside frmRep first and then the form itself is
-                    // displayed.
-                    rep.Show(frmRep);
-                    frmRep.Show();
+                    Config.PreviewSettings.Buttons = PreviewButtons.All & ~BotonesDeshabilitado;
+                    if (!OcultarImpresionEnPantalla)
+                    {
+                        // The report is shown inside frmRep first and then the form itself is
+                        // displayed.
+                        rep.Show(frmRep);
+                        frmRep.Show();
+                    }
+                    if (EnviarAImpresora)
+                    {
+                        rep.PrintSettings.ShowDialog = MostrarImpresoras;
+                        rep.Print();
+                    }
+                    string archivo = ExportarArchivo ? exportarRpt(NombreArchivoExportar, AgregarExtensionDelArchivo) : null;
+                    if (EnviarCorreo)
+                        enviarCorreoRpt(archivo);
                 }
 
                 else
@@ -353,6 +423,43 @@ namespace zControls.Clases
             }
 
 
+        }
+        #endregion
+
+        #region Exportar y Enviar
+        /// <summary>
+        /// El sustituto de FastReport solo escribe PDF y texto: los demás formatos salen como texto.
+        /// </summary>
+        private string exportarRpt(string nombreArchivo, bool agregarExtension)
+        {
+            if (agregarExtension && (int)TipoArchivoExportar < extensionesExportar.Length)
+                nombreArchivo += extensionesExportar[(int)TipoArchivoExportar];
+            ExportBase exportador = TipoArchivoExportar == eTipoArchivoExportar.Pdf_Export ? new PDFExport() : (ExportBase)new TextExport();
+            rep.Export(exportador, nombreArchivo);
+            return nombreArchivo;
+        }
+
+        /// <summary>
+        /// Envía por SMTP el archivo exportado, o el reporte exportado a un temporal si no se pidió archivo.
+        /// </summary>
+        private void enviarCorreoRpt(string archivo)
+        {
+            if (archivo == null)
+                archivo = exportarRpt(Path.Combine(Path.GetTempPath(), nombreRpt), true);
+            using (MailMessage correo = new MailMessage(SendMail_From, SendMail_Recipient, SendMail_Subjet, SendMail_Text))
+            using (SmtpClient smtp = new SmtpClient(SendMail_Server, SendMail_Port))
+            {
+                foreach (string copia in SendMail_CC ?? new string[] { })
+                    correo.CC.Add(copia);
+                Attachment adjunto = new Attachment(archivo);
+                if (SendMail_AttachName)
+                    adjunto.Name = nombreRpt + Path.GetExtension(archivo);
+                correo.Attachments.Add(adjunto);
+                smtp.EnableSsl = SendMail_EnableSSL;
+                if (!string.IsNullOrEmpty(SendMail_User))
+                    smtp.Credentials = new NetworkCredential(SendMail_User, SendMail_PassWord);
+                smtp.Send(correo);
+            }
         }
         #endregion
 

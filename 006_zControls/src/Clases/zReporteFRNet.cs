@@ -143,7 +143,7 @@ namespace zControls.Clases
 	        }            
             if (BotonesDeshabilitados >= PreviewButtons.None)
             {
-                Reporte.BotonesDeshabilitado = PreviewButtons.None;
+                Reporte.BotonesDeshabilitado = BotonesDeshabilitados;
             }
             // Every option is overwritten on each call, including empty mail fields. Settings from
             // an earlier call do not carry over.

@@ -2,10 +2,8 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using zControls.Clases.GruposZControls;
-using zControls.Clases.TextBoxControls;
 using System.Drawing.Design;
 using System.Collections.Generic;
-using zControls.Clases.Estados.EstadosForma;
 
 namespace zControls.Clases.GruposZBoton
 {

@@ -24,6 +24,12 @@ namespace zControls.Clases.GruposZControls
             List.Remove(g);
         }
 
+        public void AddRange(GrupoZControl[] grupos)
+        {
+            foreach (GrupoZControl g in grupos)
+                Add(g);
+        }
+
         protected override void OnInsertComplete(int index, object value)
         {
             GrupoZControl g = (GrupoZControl)value;

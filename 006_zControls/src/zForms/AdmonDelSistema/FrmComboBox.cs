@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using zControls.zForms;
 using FastReport.Data;
-using zControls.util;
 using zControls.Clases;
 using zControls.zForms.AdmonDelSistema;
-using zControls.zOtrosControles;
 
 namespace zControls.zForms.AdmonDelSistema
 {

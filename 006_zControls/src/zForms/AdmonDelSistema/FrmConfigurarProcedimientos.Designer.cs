@@ -46,14 +46,14 @@ namespace zControls.zForms.AdmonDelSistema
             zControls.Clases.GruposZControls.GrupoZControl grupoZControl8 = new zControls.Clases.GruposZControls.GrupoZControl();
             zControls.Clases.GruposZBoton.GrupoZBoton grupoZBoton1 = new zControls.Clases.GruposZBoton.GrupoZBoton();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
-            zControls.zForms.grupozForm grupozForm1 = new zControls.zForms.grupozForm();
-            zControls.zForms.grupozForm grupozForm2 = new zControls.zForms.grupozForm();
-            this.zLabel2 = new zControls.zOtrosControles.zLabel();
+            zControls.grupozForm grupozForm1 = new zControls.grupozForm();
+            zControls.grupozForm grupozForm2 = new zControls.grupozForm();
+            this.zLabel2 = new zControls.zLabel();
             this.zText1 = new zControls.zText();
-            this.zGroupBox1 = new zControls.zOtrosControles.zGroupBox();
+            this.zGroupBox1 = new zControls.zGroupBox();
             this.zBoton2 = new zControls.zBoton();
             this.zText2 = new zControls.zText();
-            this.zLabel1 = new zControls.zOtrosControles.zLabel();
+            this.zLabel1 = new zControls.zLabel();
             this.zGrid1 = new zControls.zGrid();
             this.Parametro = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Tipo = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -65,7 +65,7 @@ namespace zControls.zForms.AdmonDelSistema
             this.SeccionAyuda = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.AdicionalAyuda = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ListaPosibilidades = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.zObject1 = new zControls.zOtrosControles.zObject();
+            this.zObject1 = new zControls.zObject();
             this.zBoton1 = new zControls.zBoton();
             this.zGroupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.zGrid1)).BeginInit();
@@ -486,13 +486,13 @@ namespace zControls.zForms.AdmonDelSistema
         #endregion
 
         private zControls.zBoton zBoton1;
-        private zControls.zOtrosControles.zLabel zLabel2;
+        private zControls.zLabel zLabel2;
         private zControls.zText zText1;
-        private zControls.zOtrosControles.zGroupBox zGroupBox1;
+        private zControls.zGroupBox zGroupBox1;
         private zControls.zGrid zGrid1;
-        private zControls.zOtrosControles.zObject zObject1;
+        private zControls.zObject zObject1;
         private zText zText2;
-        private zControls.zOtrosControles.zLabel zLabel1;
+        private zControls.zLabel zLabel1;
         private zControls.zBoton zBoton2;
         private System.Windows.Forms.DataGridViewTextBoxColumn Parametro;
         private System.Windows.Forms.DataGridViewTextBoxColumn Tipo;

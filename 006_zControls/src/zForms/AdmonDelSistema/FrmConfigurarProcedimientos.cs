@@ -4,9 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using zControls.zForms;
 using FastReport.Data;
-using zControls.util;
 using zControls.Clases;
-using zControls.zOtrosControles;
 
 
 namespace zControls.zForms.AdmonDelSistema
@@ -46,7 +44,7 @@ namespace zControls.zForms.AdmonDelSistema
             // "C:\rpt\". With no backslash, the whole text is the name and the folder is empty.
             string reportName = report.Substring(report.LastIndexOf('\\') + 1);
             report = report.Remove(report.LastIndexOf('\\') + 1);
-            FRNetToVB6.ZReporte rpt = new FRNetToVB6.ZReporte(report, reportName, reportName, AppDatabase.getConnection());
+            zControls.Clases.ZReporte rpt = new zControls.Clases.ZReporte(report, reportName, reportName, AppDatabase.getConnection());
             zGrid1.reset();
             foreach (Parameter par in rpt.ParametrosInternosRpt)
             {

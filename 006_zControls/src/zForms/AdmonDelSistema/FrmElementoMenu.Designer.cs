@@ -327,7 +327,7 @@ namespace zControls.zForms.AdmonDelSistema {
             grupoZControl1.ParametroSP = "ds_codigo";
             grupoZControl1.Requerido = true;
             grupoZControl1.Tabla = "1";
-            grupoZControl1.TipoGrupo = zControls.Clases.GruposZControls.TipoGrupo.ZControl;
+            grupoZControl1.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zBuscador1.ListaGruposZControls.Add(grupoZControl1);
             this.zBuscador1.Location = new System.Drawing.Point(138, 23);
             this.zBuscador1.ManejarConsecutivo = false;
@@ -344,7 +344,7 @@ namespace zControls.zForms.AdmonDelSistema {
             this.zBuscador1.TabIndex = 1;
             this.zBuscador1.TieneValidacion = true;
             this.zBuscador1.TipoDatoSQL = System.Data.SqlDbType.Decimal;
-            this.zBuscador1.Tipovalidacion = zControls.Clases.ClasesEnumeradores.tipo.CrearExpRegular;
+            this.zBuscador1.Tipovalidacion = zControls.tipo.CrearExpRegular;
             this.zBuscador1.ValidacionInmediata = true;
             // 
             // zLabel1
@@ -382,7 +382,7 @@ namespace zControls.zForms.AdmonDelSistema {
             grupoZControl2.ParametroSP = "ds_tipo_menu";
             grupoZControl2.Requerido = true;
             grupoZControl2.Tabla = "1";
-            grupoZControl2.TipoGrupo = zControls.Clases.GruposZControls.TipoGrupo.ZControl;
+            grupoZControl2.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zComboBoxTipo.ListaGruposZControls.Add(grupoZControl2);
             this.zComboBoxTipo.Location = new System.Drawing.Point(333, 22);
             this.zComboBoxTipo.MaxDropDownItems = 100;
@@ -427,7 +427,7 @@ namespace zControls.zForms.AdmonDelSistema {
             grupoZControl3.ParametroSP = "id_padre";
             grupoZControl3.Requerido = true;
             grupoZControl3.Tabla = "1";
-            grupoZControl3.TipoGrupo = zControls.Clases.GruposZControls.TipoGrupo.ZControl;
+            grupoZControl3.TipoGrupo = zControls.TipoGrupo.ZControl;
             grupoZControl4.Carga = false;
             grupoZControl4.Columna = "0";
             grupoZControl4.Descarga = true;
@@ -437,7 +437,7 @@ namespace zControls.zForms.AdmonDelSistema {
             grupoZControl4.ParametroSP = null;
             grupoZControl4.Requerido = false;
             grupoZControl4.Tabla = "1";
-            grupoZControl4.TipoGrupo = zControls.Clases.GruposZControls.TipoGrupo.ZControl;
+            grupoZControl4.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zComboBoxPadre.ListaGruposZControls.Add(grupoZControl3);
             this.zComboBoxPadre.ListaGruposZControls.Add(grupoZControl4);
             this.zComboBoxPadre.Location = new System.Drawing.Point(496, 22);
@@ -516,7 +516,7 @@ namespace zControls.zForms.AdmonDelSistema {
             grupoZControl5.ParametroSP = "ds_acceso_rapido_shift";
             grupoZControl5.Requerido = false;
             grupoZControl5.Tabla = "1";
-            grupoZControl5.TipoGrupo = zControls.Clases.GruposZControls.TipoGrupo.ZControl;
+            grupoZControl5.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zCheckBoxShift.ListaGruposZControls.Add(grupoZControl5);
             this.zCheckBoxShift.Location = new System.Drawing.Point(114, 16);
             this.zCheckBoxShift.MensajeError = null;
@@ -548,7 +548,7 @@ namespace zControls.zForms.AdmonDelSistema {
             grupoZControl6.ParametroSP = "ds_acceso_rapido_control";
             grupoZControl6.Requerido = false;
             grupoZControl6.Tabla = "1";
-            grupoZControl6.TipoGrupo = zControls.Clases.GruposZControls.TipoGrupo.ZControl;
+            grupoZControl6.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zCheckBoxControl.ListaGruposZControls.Add(grupoZControl6);
             this.zCheckBoxControl.Location = new System.Drawing.Point(42, 16);
             this.zCheckBoxControl.MensajeError = null;
@@ -623,7 +623,7 @@ namespace zControls.zForms.AdmonDelSistema {
             grupoZControl7.ParametroSP = "ds_acceso_rapido_letra";
             grupoZControl7.Requerido = false;
             grupoZControl7.Tabla = "1";
-            grupoZControl7.TipoGrupo = zControls.Clases.GruposZControls.TipoGrupo.ZControl;
+            grupoZControl7.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zComboBoxAcceso.ListaGruposZControls.Add(grupoZControl7);
             this.zComboBoxAcceso.Location = new System.Drawing.Point(221, 12);
             this.zComboBoxAcceso.MaxDropDownItems = 100;
@@ -660,7 +660,7 @@ namespace zControls.zForms.AdmonDelSistema {
             grupoZControl8.ParametroSP = "in_posicion";
             grupoZControl8.Requerido = false;
             grupoZControl8.Tabla = "1";
-            grupoZControl8.TipoGrupo = zControls.Clases.GruposZControls.TipoGrupo.ZControl;
+            grupoZControl8.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zNumericUpDown1.ListaGruposZControls.Add(grupoZControl8);
             this.zNumericUpDown1.Location = new System.Drawing.Point(138, 83);
             this.zNumericUpDown1.Name = "zNumericUpDown1";
@@ -696,7 +696,7 @@ namespace zControls.zForms.AdmonDelSistema {
             grupoZControl9.ParametroSP = "ds_descripcion";
             grupoZControl9.Requerido = false;
             grupoZControl9.Tabla = "1";
-            grupoZControl9.TipoGrupo = zControls.Clases.GruposZControls.TipoGrupo.ZControl;
+            grupoZControl9.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zRichTextBox1.ListaGruposZControls.Add(grupoZControl9);
             this.zRichTextBox1.Location = new System.Drawing.Point(138, 115);
             this.zRichTextBox1.MensajeError = null;
@@ -707,7 +707,7 @@ namespace zControls.zForms.AdmonDelSistema {
             this.zRichTextBox1.Text = "";
             this.zRichTextBox1.TieneValidacion = false;
             this.zRichTextBox1.TipoDatoSQL = System.Data.SqlDbType.VarChar;
-            this.zRichTextBox1.Tipovalidacion = zControls.Clases.ClasesEnumeradores.tipo.None;
+            this.zRichTextBox1.Tipovalidacion = zControls.tipo.None;
             this.zRichTextBox1.ValidacionInmediata = true;
             // 
             // zCheckBoxActivar
@@ -726,7 +726,7 @@ namespace zControls.zForms.AdmonDelSistema {
             grupoZControl10.ParametroSP = "in_activo";
             grupoZControl10.Requerido = false;
             grupoZControl10.Tabla = "1";
-            grupoZControl10.TipoGrupo = zControls.Clases.GruposZControls.TipoGrupo.ZControl;
+            grupoZControl10.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zCheckBoxActivar.ListaGruposZControls.Add(grupoZControl10);
             this.zCheckBoxActivar.Location = new System.Drawing.Point(198, 84);
             this.zCheckBoxActivar.MensajeError = null;
@@ -776,7 +776,7 @@ namespace zControls.zForms.AdmonDelSistema {
             grupoZControl11.ParametroSP = "ds_form";
             grupoZControl11.Requerido = false;
             grupoZControl11.Tabla = "1";
-            grupoZControl11.TipoGrupo = zControls.Clases.GruposZControls.TipoGrupo.ZControl;
+            grupoZControl11.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zComboBoxForm.ListaGruposZControls.Add(grupoZControl11);
             this.zComboBoxForm.Location = new System.Drawing.Point(138, 51);
             this.zComboBoxForm.MaxDropDownItems = 20;
@@ -840,7 +840,7 @@ namespace zControls.zForms.AdmonDelSistema {
             grupoZControl12.ParametroSP = "xml_lista_perfiles";
             grupoZControl12.Requerido = false;
             grupoZControl12.Tabla = "2";
-            grupoZControl12.TipoGrupo = zControls.Clases.GruposZControls.TipoGrupo.ZControl;
+            grupoZControl12.TipoGrupo = zControls.TipoGrupo.ZControl;
             grupoZControl13.Carga = false;
             grupoZControl13.Columna = "0";
             grupoZControl13.Descarga = true;
@@ -850,7 +850,7 @@ namespace zControls.zForms.AdmonDelSistema {
             grupoZControl13.ParametroSP = null;
             grupoZControl13.Requerido = false;
             grupoZControl13.Tabla = "2";
-            grupoZControl13.TipoGrupo = zControls.Clases.GruposZControls.TipoGrupo.ZControl;
+            grupoZControl13.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.ListaPerfiles.ListaGruposZControls.Add(grupoZControl12);
             this.ListaPerfiles.ListaGruposZControls.Add(grupoZControl13);
             this.ListaPerfiles.Location = new System.Drawing.Point(73, 19);
@@ -877,7 +877,7 @@ namespace zControls.zForms.AdmonDelSistema {
             grupoZControl14.ParametroSP = "bit_is_top";
             grupoZControl14.Requerido = false;
             grupoZControl14.Tabla = "1";
-            grupoZControl14.TipoGrupo = zControls.Clases.GruposZControls.TipoGrupo.ZControl;
+            grupoZControl14.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zCheckBoxTopMenu.ListaGruposZControls.Add(grupoZControl14);
             this.zCheckBoxTopMenu.Location = new System.Drawing.Point(269, 84);
             this.zCheckBoxTopMenu.MensajeError = null;
@@ -920,7 +920,7 @@ namespace zControls.zForms.AdmonDelSistema {
             grupoZControl15.ParametroSP = "ds_titulo";
             grupoZControl15.Requerido = true;
             grupoZControl15.Tabla = "1";
-            grupoZControl15.TipoGrupo = zControls.Clases.GruposZControls.TipoGrupo.ZControl;
+            grupoZControl15.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zTextNombre.ListaGruposZControls.Add(grupoZControl15);
             this.zTextNombre.Location = new System.Drawing.Point(138, 22);
             this.zTextNombre.MensajeError = null;
@@ -930,7 +930,7 @@ namespace zControls.zForms.AdmonDelSistema {
             this.zTextNombre.TabIndex = 4;
             this.zTextNombre.TieneValidacion = false;
             this.zTextNombre.TipoDatoSQL = System.Data.SqlDbType.VarChar;
-            this.zTextNombre.TipoValidacion = zControls.Clases.ClasesEnumeradores.tipo.None;
+            this.zTextNombre.TipoValidacion = zControls.tipo.None;
             this.zTextNombre.ValidacionInmediata = false;
             // 
             // zLabel5
@@ -1125,11 +1125,11 @@ namespace zControls.zForms.AdmonDelSistema {
             grupoZForm1.CodigoReporte = "";
             grupoZForm1.NombreGrupo = "GrupoElementoMenu";
             grupoZForm1.StoredProcedure = "ZeusFW_Crear_Elementos_Menu";
-            grupoZForm1.TipoGrupo = zControls.Clases.GruposZControls.TipoGrupo.ZControl;
+            grupoZForm1.TipoGrupo = zControls.TipoGrupo.ZControl;
             grupoZForm2.CodigoReporte = "";
             grupoZForm2.NombreGrupo = "ObtenerDatosMenu";
             grupoZForm2.StoredProcedure = "ZeusFW_LLenar_Controles_Con_Datos_Menu";
-            grupoZForm2.TipoGrupo = zControls.Clases.GruposZControls.TipoGrupo.ZControl;
+            grupoZForm2.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.ListaGrupos.Add(grupoZForm1);
             this.ListaGrupos.Add(grupoZForm2);
             this.Location = new System.Drawing.Point(0, 0);

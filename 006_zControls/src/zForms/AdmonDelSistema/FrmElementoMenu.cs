@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using zControls.Clases.GruposZBoton;
 using zControls.Clases.GruposZControls;
-using zControls.Clases.ClasesEnumeradores;
 using System.Reflection;
 using System.Windows.Forms.DataVisualization.Charting;
 

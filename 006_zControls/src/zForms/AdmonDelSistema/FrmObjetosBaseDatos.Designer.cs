@@ -34,7 +34,7 @@ namespace zControls.zForms.AdmonDelSistema
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmObjetosBaseDatos));
             zControls.Clases.GruposZBoton.GrupoZBoton grupoZBoton1 = new zControls.Clases.GruposZBoton.GrupoZBoton();
-            zControls.Clases.GrupoZForm.grupozForm grupozForm1 = new zControls.Clases.GrupoZForm.grupozForm();
+            zControls.grupozForm grupozForm1 = new zControls.grupozForm();
             this.zGrid1 = new zControls.zGrid();
             this.Tipo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Nombre = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -84,7 +84,7 @@ namespace zControls.zForms.AdmonDelSistema
             grupoZControl1.ParametroSP = null;
             grupoZControl1.Requerido = false;
             grupoZControl1.Tabla = "1";
-            grupoZControl1.TipoGrupo = zControls.Clases.GruposZControls.TipoGrupo.ZControl;
+            grupoZControl1.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zGrid1.ListaGruposZControls.Add(grupoZControl1);
             this.zGrid1.Location = new System.Drawing.Point(12, 64);
             this.zGrid1.Name = "zGrid1";
@@ -169,7 +169,7 @@ namespace zControls.zForms.AdmonDelSistema
             grupozForm1.CodigoReporte = "";
             grupozForm1.NombreGrupo = "obtenerObjetos";
             grupozForm1.StoredProcedure = "spVersion_VerificarTablas";
-            grupozForm1.TipoGrupo = zControls.Clases.GrupoZForm.TipoGrupo.ZControl;
+            grupozForm1.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.ListaGrupos.Add(grupozForm1);
             this.Location = new System.Drawing.Point(0, 0);
             this.MaximizeBox = false;

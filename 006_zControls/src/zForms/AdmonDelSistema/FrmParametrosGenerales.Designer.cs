@@ -100,6 +100,7 @@ namespace zControls.zForms.AdmonDelSistema
             dataGridViewCellStyle5.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle5.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.zGrid1.DefaultCellStyle = dataGridViewCellStyle5;
+            this.zGrid1.EnviarNombreColumnaXml = true;
             this.zGrid1.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(189)))), ((int)(((byte)(207)))), ((int)(((byte)(222)))));
             grupoZControl1.Carga = true;
             grupoZControl1.Columna = "0";

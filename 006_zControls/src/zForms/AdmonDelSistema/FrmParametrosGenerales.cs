@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Data;
 using System.Windows.Forms;
 using FastReport;
 
@@ -25,13 +26,14 @@ namespace zControls.zForms.AdmonDelSistema
         {
             try
             {
-                // Each row becomes read-only when its bt_de_usuario value is "False". This assumes
-                // the grid row index matches the table row index.
+                // Each row becomes read-only when its bt_de_usuario value is "False". The value is
+                // read from the row the grid shows, which differs from the table row once the user
+                // sorts a column.
                 if (this.grupoActivo.dataSet != null && this.grupoActivo.dataSet.Tables.Count > 0 && zGrid1.CurrentRow != null)
                 {
-                    int indice = zGrid1.CurrentRow.Index;
+                    DataRowView fila = (DataRowView)zGrid1.CurrentRow.DataBoundItem;
 
-                    if (grupoActivo.dataSet.Tables[0].Rows[indice]["bt_de_usuario"].ToString() == "False") 
+                    if (fila["bt_de_usuario"].ToString() == "False") 
                         zGrid1.CurrentRow.ReadOnly = true;
                     else
                         zGrid1.CurrentRow.ReadOnly = false;

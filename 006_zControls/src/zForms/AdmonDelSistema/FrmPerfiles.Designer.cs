@@ -85,7 +85,7 @@ namespace zControls.zForms.AdmonDelSistema
             zControls.Clases.GruposZControls.GrupoZControl grupoZControl2 = new zControls.Clases.GruposZControls.GrupoZControl();
             zControls.Clases.GruposZControls.GrupoZControl grupoZControl3 = new zControls.Clases.GruposZControls.GrupoZControl();
             zControls.Clases.GruposZControls.GrupoZControl grupoZControl4 = new zControls.Clases.GruposZControls.GrupoZControl();
-            zControls.zForms.grupozForm grupozForm1 = new zControls.zForms.grupozForm();
+            zControls.grupozForm grupozForm1 = new zControls.grupozForm();
             this.zbAgregar1 = new zControls.zbAgregar();
             this.zbEliminar1 = new zControls.zbEliminar();
             this.zbGuardar1 = new zControls.zbGuardar();

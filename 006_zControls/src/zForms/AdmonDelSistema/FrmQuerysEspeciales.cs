@@ -144,7 +144,7 @@ namespace zControls.zForms.AdmonDelSistema
 
                     #region Generar ZReporteCore
 
-                    FRNetToVB6.ZReporte ZRepFastReport = new FRNetToVB6.ZReporte(NombreReporte, nmRPT, nmRPT, AppDatabase.getConnection());
+                    zControls.Clases.ZReporte ZRepFastReport = new zControls.Clases.ZReporte(NombreReporte, nmRPT, nmRPT, AppDatabase.getConnection());
 
                     #endregion
 
@@ -180,7 +180,7 @@ namespace zControls.zForms.AdmonDelSistema
                     object[] parametros = parametrosExecProcedimiento.ToArray();
                     // Only the first result table is shown; a procedure returning no table makes
                     // Tables[0] throw, which the catch reports.
-                    DataSet consultaDataSet = AppDatabase.ZenrilinFW_Global_Method(nombreSp, parametros).GetToData();
+                    DataSet consultaDataSet = AppDatabase.ZeusFW_Global_Method(nombreSp, parametros).GetToData();
 
                     FrmResultadosQuery resultadosQuery = new FrmResultadosQuery(consultaDataSet.Tables[0]);
                     resultadosQuery.ShowDialog();
@@ -260,8 +260,8 @@ namespace zControls.zForms.AdmonDelSistema
             zControls.Clases.GrupoZPropiedad.GrupozPropiedad grupozPropiedad1 = new zControls.Clases.GrupoZPropiedad.GrupozPropiedad();
             zControls.Clases.GruposZControls.GrupoZControl grupoZControl5 = new zControls.Clases.GruposZControls.GrupoZControl();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
-            zControls.Clases.GrupoZPropiedad.grupozForm grupozForm1 = new zControls.Clases.GrupoZPropiedad.grupozForm();
-            zControls.Clases.GrupoZPropiedad.grupozForm grupozForm2 = new zControls.Clases.GrupoZPropiedad.grupozForm();
+            zControls.grupozForm grupozForm1 = new zControls.grupozForm();
+            zControls.grupozForm grupozForm2 = new zControls.grupozForm();
             this.zBoton1 = new zControls.zBoton();
             this.zbRestablecer1 = new zControls.zbRestablecer();
             this.zbEjecutar1 = new zControls.zbEjecutar();
@@ -383,7 +383,7 @@ namespace zControls.zForms.AdmonDelSistema
             grupoZControl1.ParametroSP = null;
             grupoZControl1.Requerido = false;
             grupoZControl1.Tabla = "1";
-            grupoZControl1.TipoGrupo = zControls.Clases.TipoGrupo.ZControl;
+            grupoZControl1.TipoGrupo = zControls.TipoGrupo.ZControl;
             grupoZControl2.Carga = true;
             grupoZControl2.Columna = "1";
             grupoZControl2.Descarga = false;
@@ -393,7 +393,7 @@ namespace zControls.zForms.AdmonDelSistema
             grupoZControl2.ParametroSP = "nm_sp";
             grupoZControl2.Requerido = false;
             grupoZControl2.Tabla = "1";
-            grupoZControl2.TipoGrupo = zControls.Clases.TipoGrupo.ZControl;
+            grupoZControl2.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zComboBox1.ListaGruposZControls.Add(grupoZControl1);
             this.zComboBox1.ListaGruposZControls.Add(grupoZControl2);
             this.zComboBox1.Location = new System.Drawing.Point(108, 59);
@@ -473,7 +473,7 @@ namespace zControls.zForms.AdmonDelSistema
             grupoZControl3.ParametroSP = null;
             grupoZControl3.Requerido = false;
             grupoZControl3.Tabla = "1";
-            grupoZControl3.TipoGrupo = zControls.Clases.TipoGrupo.ZControl;
+            grupoZControl3.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zGrid1.ListaGruposZControls.Add(grupoZControl3);
             this.zGrid1.Location = new System.Drawing.Point(6, 19);
             this.zGrid1.Name = "zGrid1";
@@ -549,7 +549,7 @@ namespace zControls.zForms.AdmonDelSistema
             grupoZControl4.ParametroSP = null;
             grupoZControl4.Requerido = false;
             grupoZControl4.Tabla = "1";
-            grupoZControl4.TipoGrupo = zControls.Clases.TipoGrupo.ZControl;
+            grupoZControl4.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zText1.ListaGruposZControls.Add(grupoZControl4);
             this.zText1.Location = new System.Drawing.Point(108, 86);
             this.zText1.MensajeError = null;
@@ -561,7 +561,7 @@ namespace zControls.zForms.AdmonDelSistema
             this.zText1.TabStop = false;
             this.zText1.TieneValidacion = false;
             this.zText1.TipoDatoSQL = System.Data.SqlDbType.VarChar;
-            this.zText1.TipoValidacion = zControls.Clases.tipo.None;
+            this.zText1.TipoValidacion = zControls.tipo.None;
             this.zText1.ValidacionInmediata = true;
             // 
             // zObject1
@@ -575,7 +575,7 @@ namespace zControls.zForms.AdmonDelSistema
             grupoZControl5.ParametroSP = null;
             grupoZControl5.Requerido = false;
             grupoZControl5.Tabla = "1";
-            grupoZControl5.TipoGrupo = zControls.Clases.TipoGrupo.ZControl;
+            grupoZControl5.TipoGrupo = zControls.TipoGrupo.ZControl;
             grupozPropiedad1.ListaGruposZControls.AddRange(new zControls.Clases.GruposZControls.GrupoZControl[] {
             grupoZControl5});
             grupozPropiedad1.Nombre = "NM_REPORTE";
@@ -617,11 +617,11 @@ namespace zControls.zForms.AdmonDelSistema
             grupozForm1.CodigoReporte = "";
             grupozForm1.NombreGrupo = "ObtenerSPs";
             grupozForm1.StoredProcedure = "ZenrilinFW_spQuerysEspeciales_ObtenerSPs";
-            grupozForm1.TipoGrupo = zControls.Clases.TipoGrupo.ZControl;
+            grupozForm1.TipoGrupo = zControls.TipoGrupo.ZControl;
             grupozForm2.CodigoReporte = "";
             grupozForm2.NombreGrupo = "ObtenerParametros";
             grupozForm2.StoredProcedure = "ZenrilinFW_spQuerysEspeciales_ObtenerParametros";
-            grupozForm2.TipoGrupo = zControls.Clases.TipoGrupo.ZControl;
+            grupozForm2.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.ListaGrupos.Add(grupozForm1);
             this.ListaGrupos.Add(grupozForm2);
             this.Location = new System.Drawing.Point(0, 0);

@@ -117,7 +117,7 @@ namespace zControls.zForms.AdmonDelSistema
             grupoZControl1.ParametroSP = "ds_codigo";
             grupoZControl1.Requerido = true;
             grupoZControl1.Tabla = "1";
-            grupoZControl1.TipoGrupo = zControls.Clases.TipoGrupo.ZControl;
+            grupoZControl1.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zBuscador1.ListaGruposZControls.Add(grupoZControl1);
             this.zBuscador1.Location = new System.Drawing.Point(103, 19);
             this.zBuscador1.MantenerTextoalProcesar = true;
@@ -147,7 +147,7 @@ namespace zControls.zForms.AdmonDelSistema
             grupoZControl2.ParametroSP = "ds_titulo";
             grupoZControl2.Requerido = false;
             grupoZControl2.Tabla = "1";
-            grupoZControl2.TipoGrupo = zControls.Clases.TipoGrupo.ZControl;
+            grupoZControl2.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zText1.ListaGruposZControls.Add(grupoZControl2);
             this.zText1.Location = new System.Drawing.Point(292, 19);
             this.zText1.MensajeError = null;
@@ -174,7 +174,7 @@ namespace zControls.zForms.AdmonDelSistema
             grupoZControl3.ParametroSP = "ds_nombre_archivo";
             grupoZControl3.Requerido = false;
             grupoZControl3.Tabla = "1";
-            grupoZControl3.TipoGrupo = zControls.Clases.TipoGrupo.ZControl;
+            grupoZControl3.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.TxtNombreArchivo.ListaGruposZControls.Add(grupoZControl3);
             this.TxtNombreArchivo.Location = new System.Drawing.Point(129, 39);
             this.TxtNombreArchivo.MensajeError = null;
@@ -231,7 +231,7 @@ namespace zControls.zForms.AdmonDelSistema
             grupoZControl4.ParametroSP = "";
             grupoZControl4.Requerido = false;
             grupoZControl4.Tabla = "1";
-            grupoZControl4.TipoGrupo = zControls.Clases.TipoGrupo.ZControl;
+            grupoZControl4.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zCheckBox1.ListaGruposZControls.Add(grupoZControl4);
             this.zCheckBox1.Location = new System.Drawing.Point(9, 36);
             this.zCheckBox1.MensajeError = null;
@@ -260,7 +260,7 @@ namespace zControls.zForms.AdmonDelSistema
             grupoZControl5.ParametroSP = "ds_path";
             grupoZControl5.Requerido = false;
             grupoZControl5.Tabla = "1";
-            grupoZControl5.TipoGrupo = zControls.Clases.TipoGrupo.ZControl;
+            grupoZControl5.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zText3.ListaGruposZControls.Add(grupoZControl5);
             this.zText3.Location = new System.Drawing.Point(158, 13);
             this.zText3.MensajeError = null;
@@ -368,7 +368,7 @@ namespace zControls.zForms.AdmonDelSistema
             grupoZControl6.ParametroSP = "ds_descripcion";
             grupoZControl6.Requerido = false;
             grupoZControl6.Tabla = "1";
-            grupoZControl6.TipoGrupo = zControls.Clases.TipoGrupo.ZControl;
+            grupoZControl6.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zRichTextBox1.ListaGruposZControls.Add(grupoZControl6);
             this.zRichTextBox1.Location = new System.Drawing.Point(103, 233);
             this.zRichTextBox1.MensajeError = null;
@@ -424,7 +424,7 @@ namespace zControls.zForms.AdmonDelSistema
             grupoZControl7.ParametroSP = "bt_from_xml";
             grupoZControl7.Requerido = false;
             grupoZControl7.Tabla = "1";
-            grupoZControl7.TipoGrupo = zControls.Clases.TipoGrupo.ZControl;
+            grupoZControl7.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zCheckBox5.ListaGruposZControls.Add(grupoZControl7);
             this.zCheckBox5.Location = new System.Drawing.Point(292, 45);
             this.zCheckBox5.MensajeError = null;
@@ -459,7 +459,7 @@ namespace zControls.zForms.AdmonDelSistema
             grupoZControl8.ParametroSP = null;
             grupoZControl8.Requerido = false;
             grupoZControl8.Tabla = "1";
-            grupoZControl8.TipoGrupo = zControls.Clases.TipoGrupo.ZControl;
+            grupoZControl8.TipoGrupo = zControls.TipoGrupo.ZControl;
             grupoZControl9.Carga = true;
             grupoZControl9.Columna = "id_reporte_base";
             grupoZControl9.Descarga = true;
@@ -469,7 +469,7 @@ namespace zControls.zForms.AdmonDelSistema
             grupoZControl9.ParametroSP = "id_reporte_base";
             grupoZControl9.Requerido = false;
             grupoZControl9.Tabla = "1";
-            grupoZControl9.TipoGrupo = zControls.Clases.TipoGrupo.ZControl;
+            grupoZControl9.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zComboBox1.ListaGruposZControls.Add(grupoZControl8);
             this.zComboBox1.ListaGruposZControls.Add(grupoZControl9);
             this.zComboBox1.Location = new System.Drawing.Point(103, 68);
@@ -510,7 +510,7 @@ namespace zControls.zForms.AdmonDelSistema
             grupoZControl10.ParametroSP = "bt_reporte_base";
             grupoZControl10.Requerido = false;
             grupoZControl10.Tabla = "1";
-            grupoZControl10.TipoGrupo = zControls.Clases.TipoGrupo.ZControl;
+            grupoZControl10.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zCheckBox4.ListaGruposZControls.Add(grupoZControl10);
             this.zCheckBox4.Location = new System.Drawing.Point(292, 70);
             this.zCheckBox4.MensajeError = null;
@@ -569,7 +569,7 @@ namespace zControls.zForms.AdmonDelSistema
             grupoZControl11.ParametroSP = "xml_botones_deshab";
             grupoZControl11.Requerido = false;
             grupoZControl11.Tabla = "2";
-            grupoZControl11.TipoGrupo = zControls.Clases.TipoGrupo.ZControl;
+            grupoZControl11.TipoGrupo = zControls.TipoGrupo.ZControl;
             grupoZControl12.Carga = false;
             grupoZControl12.Columna = "0";
             grupoZControl12.Descarga = true;
@@ -579,7 +579,7 @@ namespace zControls.zForms.AdmonDelSistema
             grupoZControl12.ParametroSP = null;
             grupoZControl12.Requerido = false;
             grupoZControl12.Tabla = "1";
-            grupoZControl12.TipoGrupo = zControls.Clases.TipoGrupo.ZControl;
+            grupoZControl12.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zCheckedList1.ListaGruposZControls.Add(grupoZControl11);
             this.zCheckedList1.ListaGruposZControls.Add(grupoZControl12);
             this.zCheckedList1.Location = new System.Drawing.Point(103, 101);
@@ -606,7 +606,7 @@ namespace zControls.zForms.AdmonDelSistema
             grupoZControl13.ParametroSP = "bt_salida_impresora_defecto";
             grupoZControl13.Requerido = false;
             grupoZControl13.Tabla = "1";
-            grupoZControl13.TipoGrupo = zControls.Clases.TipoGrupo.ZControl;
+            grupoZControl13.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zCheckBox3.ListaGruposZControls.Add(grupoZControl13);
             this.zCheckBox3.Location = new System.Drawing.Point(452, 45);
             this.zCheckBox3.MensajeError = null;
@@ -637,7 +637,7 @@ namespace zControls.zForms.AdmonDelSistema
             grupoZControl14.ParametroSP = "bt_salida_impresora";
             grupoZControl14.Requerido = false;
             grupoZControl14.Tabla = "1";
-            grupoZControl14.TipoGrupo = zControls.Clases.TipoGrupo.ZControl;
+            grupoZControl14.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.zCheckBox2.ListaGruposZControls.Add(grupoZControl14);
             this.zCheckBox2.Location = new System.Drawing.Point(103, 45);
             this.zCheckBox2.MensajeError = null;
@@ -932,15 +932,15 @@ namespace zControls.zForms.AdmonDelSistema
             grupozForm1.CodigoReporte = "";
             grupozForm1.NombreGrupo = "Reportes_All";
             grupozForm1.StoredProcedure = "ZeusFW_spReportes";
-            grupozForm1.TipoGrupo = zControls.Clases.TipoGrupo.ZControl;
+            grupozForm1.TipoGrupo = zControls.TipoGrupo.ZControl;
             grupozForm2.CodigoReporte = "";
             grupozForm2.NombreGrupo = "Reportes";
             grupozForm2.StoredProcedure = "ZeusFW_spReportes";
-            grupozForm2.TipoGrupo = zControls.Clases.TipoGrupo.ZControl;
+            grupozForm2.TipoGrupo = zControls.TipoGrupo.ZControl;
             grupozForm3.CodigoReporte = "";
             grupozForm3.NombreGrupo = "Botones_All";
             grupozForm3.StoredProcedure = "ZeusFW_spReportes";
-            grupozForm3.TipoGrupo = zControls.Clases.TipoGrupo.ZControl;
+            grupozForm3.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.ListaGrupos.Add(grupozForm1);
             this.ListaGrupos.Add(grupozForm2);
             this.ListaGrupos.Add(grupozForm3);

@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using zControls;
-using Arquitectura.Framework.Data;
+using ZeusFrameworkDAL.Data;
 using zControls.Clases.Estados.EstadosZBoton;
 using zControls.Clases.GruposZBoton;
 using zControls.Clases.GruposZControls;
