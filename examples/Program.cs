@@ -15,10 +15,12 @@ namespace Examples
             {
                 case "004": return ZeusSendMail(resto);
                 case "007": return Zenrilin(resto);
+                case "008": return TelviRex(resto);
                 case "009": return MiroLia(resto);
                 case "012": return LanreDor(resto);
                 case "014": return GarnoVia(resto);
                 case "015": return ZeusTools(resto);
+                case "016": return WizardExcel(resto);
                 default:
                     Console.WriteLine("Uso: Examples.exe <parte> [argumentos]   (partes: ver README)");
                     return 1;

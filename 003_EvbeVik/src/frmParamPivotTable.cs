@@ -13,6 +13,7 @@ namespace EvbeVik
     using System.Windows.Forms;
     using Microsoft.VisualBasic;
     using Microsoft.VisualBasic.CompilerServices;
+    using WizardExcel;
 
     /// <summary>
     /// Designer-managed dialog that lets the user place query columns into the four pivot areas,

@@ -232,7 +232,7 @@ namespace WizardExcel
             grupoZControl1.ParametroSP = "vchXml";
             grupoZControl1.Requerido = false;
             grupoZControl1.Tabla = "1";
-            grupoZControl1.TipoGrupo = zControls.TipoGrupo.Normal;
+            grupoZControl1.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.grdPerfil.ListaGruposZControls.Add(grupoZControl1);
             this.grdPerfil.Location = new System.Drawing.Point(4, 4);
             this.grdPerfil.Name = "grdPerfil";
@@ -289,7 +289,7 @@ namespace WizardExcel
             grupozForm1.CodigoReporte = "";
             grupozForm1.NombreGrupo = "ActualizarUsuarios";
             grupozForm1.StoredProcedure = "[Zenrilin®ExcelSpSqlW_SpActualizarUsuariosEspeciales]";
-            grupozForm1.TipoGrupo = zControls.TipoGrupo.Normal;
+            grupozForm1.TipoGrupo = zControls.TipoGrupo.ZControl;
             this.ListaGrupos.Add(grupozForm1);
             this.Location = new System.Drawing.Point(0, 0);
             this.MaximumSize = new System.Drawing.Size(504, 530);

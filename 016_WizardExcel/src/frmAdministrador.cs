@@ -350,7 +350,7 @@ namespace WizardExcel
             // These are positions in the Columns collection, not display order. formato_grilla
             // puts the name column at 0 and "modificado" at 1, and adds the check box columns
             // after them.
-            if (e.ColumnIndex == 1 || e.ColumnIndex == 2 || e.ColumnIndex == 3)
+            if (e.ColumnIndex == 2 || e.ColumnIndex == 3 || e.ColumnIndex == 4)
             {
                 grdPerfil.Rows[(int)e.RowIndex].Cells["modificado"].Value = true;
             }

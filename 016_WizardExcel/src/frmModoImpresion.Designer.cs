@@ -93,7 +93,7 @@ namespace WizardExcel
             this.txtNombreArchivo.TabIndex = 1034;
             this.txtNombreArchivo.TieneValidacion = false;
             this.txtNombreArchivo.TipoDatoSQL = System.Data.SqlDbType.BigInt;
-            this.txtNombreArchivo.TipoValidacion = zControls.tipo.NoValidacion;
+            this.txtNombreArchivo.TipoValidacion = zControls.tipo.None;
             this.txtNombreArchivo.ValidacionInmediata = true;
             // 
             // zLabel2

@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using zControls;
 using EvbeVik;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace WizardExcel
 {
@@ -120,6 +121,43 @@ namespace WizardExcel
             // The file name is copied even when the dialog is cancelled, so the box may be
             // overwritten with an empty or earlier name.
             txtNombreArchivo.Text = sfdGuardarEnRuta.FileName;
+        }
+
+        /// <summary>
+        /// Runs the wizard's query and sends its rows to the chosen output: a grid on screen, the caller's Excel (then,
+        /// when asked, the pivot table dialog), an HTML file or a text file. The form closes when the output is done.
+        /// </summary>
+        private void btnEjecutar_Click_1(object sender, EventArgs e)
+        {
+            try
+            {
+                DataTable dt = Recuperar_Datos();
+                Exportar exportar = new Exportar();
+                if ((string)cbModoImpresion.Text == "Pantalla")
+                {
+                    Form pantalla = new Form { Text = this.Text, Size = new System.Drawing.Size(800, 500), StartPosition = FormStartPosition.CenterParent };
+                    pantalla.Controls.Add(new zGrid { Name = "grdResultado", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, DataSource = dt });
+                    pantalla.ShowDialog(this);
+                }
+                else if ((string)cbModoImpresion.Text == "Excel")
+                {
+                    Excel.Application libro = exportar.a_excel(dt, (Excel.Application)excel);
+                    if (ChkGeneraPt.Checked)
+                        new frmParamPivotTable(libro, conexion.cn, CadenaConexion, dt, strQuery).ShowDialog(this);
+                }
+                else if ((string)cbModoImpresion.Text == "Html")
+                    exportar.a_Html(dt, txtNombreArchivo.Text);
+                else if ((string)cbModoImpresion.Text == "Texto")
+                    exportar.a_Txt(dt, txtNombreArchivo.Text);
+
+                ConfirmarAlSalir = false;
+                this.Close();
+            }
+            catch (Exception oException)
+            {
+                MessageBox.Show(String.Format("Verifique el proceso: {0},{1}Información técnica: {2}", "Ejecutando Query.",
+                    "\r\n", oException.Message), "Zeus - SQL Wizard", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>

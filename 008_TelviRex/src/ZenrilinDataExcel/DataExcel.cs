@@ -55,7 +55,8 @@ namespace TelviRex.ZenrilinDataExcel
                     // Closing without saving keeps the source file unchanged. Quit below ends the
                     // Excel process started for this call.
                     xlWorkbook.Close(SaveChanges: false, Filename: Ruta);
-                    Marshal.ReleaseComObject(xlWorkbook);
+                    if (Marshal.IsComObject(xlWorkbook))
+                        Marshal.ReleaseComObject(xlWorkbook);
                 }
                 xlWorkbook = null;
                 if (xlApp != null)
@@ -97,7 +98,8 @@ namespace TelviRex.ZenrilinDataExcel
                 if (xlWorkbook != null)
                 {
                     xlWorkbook.Close(SaveChanges: false, Filename: Ruta);
-                    Marshal.ReleaseComObject(xlWorkbook);
+                    if (Marshal.IsComObject(xlWorkbook))
+                        Marshal.ReleaseComObject(xlWorkbook);
                 }
                 xlWorkbook = null;
                 if (xlApp != null)
