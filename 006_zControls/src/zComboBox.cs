@@ -227,7 +227,6 @@ namespace zControls
                 try
                 { 
                     pDT = (DataTable)valor;
-                    this.DataSource = pDT;
                     try
                     {
                         int pColumna = int.Parse(columnaVisual);
@@ -250,6 +249,9 @@ namespace zControls
                     {
                         this.ValueMember = columnaValor;
                     }
+                    // The members are set first, so the selection change that binding raises
+                    // already reads the new item's value.
+                    this.DataSource = pDT;
                 }
                 catch
                 {
