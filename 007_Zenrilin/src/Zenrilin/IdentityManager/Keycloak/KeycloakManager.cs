@@ -182,7 +182,7 @@ namespace Zenrilin.IdentityManager.Keycloak
                 int exp = (int) json["exp"];
                 if (tsUnixTime> exp)
                 {
-                    return RefreshToken() != null;
+                    return RefreshToken().Token != null;
                 }
 
                 return true;

@@ -1,4 +1,3 @@
-using System.Net;
 using RestSharp;
 using RestSharp.Authenticators;
 using Zenrilin.IdentityManager.Keycloak.Model;
@@ -33,8 +32,6 @@ namespace Zenrilin.IdentityManager.Keycloak.Token
 			
 			request.AddParameter("refresh_token", _config.AccessToken.RefreshToken);
             var response = _restClient.Execute<AccessToken>(request);
-            if (response.StatusCode != HttpStatusCode.OK)
-                return null;
             _config.AccessToken = response.Data;
             return _config.AccessToken;
 		}
@@ -47,8 +44,6 @@ namespace Zenrilin.IdentityManager.Keycloak.Token
 
             request.AddParameter("refresh_token", Token);
             var response = _restClient.Execute<AccessToken>(request);
-            if (response.StatusCode != HttpStatusCode.OK)
-                return null;
             _config.AccessToken = response.Data;
             return _config.AccessToken;
 	    }
