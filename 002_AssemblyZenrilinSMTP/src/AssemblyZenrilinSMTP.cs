@@ -23,14 +23,14 @@ public class AppDatabase : ZeusFrameworkDAL.Data.ISqlDatabase
     }
 
     //++ dbo.ZenrilinFW_Emailqueue_List
-    public ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_Emailqueue_List()
+    public ZeusFrameworkDAL.Data.SqlProcedure ZenrilinFW_Emailqueue_List()
     {
         return new ZeusFrameworkDAL.Data.SqlProcedure(this,
             "ZenrilinFW_Emailqueue_List");
     }
 
     //++ dbo.ZenrilinFW_Emailqueue_List
-    public ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_Emailqueue_List(
+    public ZeusFrameworkDAL.Data.SqlProcedure ZenrilinFW_Emailqueue_List(
         object id_email)
     {
         return new ZeusFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Emailqueue_List",
@@ -38,7 +38,7 @@ public class AppDatabase : ZeusFrameworkDAL.Data.ISqlDatabase
     }
 
     //++ dbo.ZenrilinFW_Emailqueue_Update
-    public ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_Emailqueue_Update(
+    public ZeusFrameworkDAL.Data.SqlProcedure ZenrilinFW_Emailqueue_Update(
         object id_email, object am_sent_times, object ds_body)
     {
         // Each parameter is given as "@name:type[:size]" followed by its value. In "varchar-1", -1
@@ -50,13 +50,13 @@ public class AppDatabase : ZeusFrameworkDAL.Data.ISqlDatabase
     }
 
     //++ dbo.ZenrilinFW_Email_List
-    public ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_Email_List()
+    public ZeusFrameworkDAL.Data.SqlProcedure ZenrilinFW_Email_List()
     {
         return new ZeusFrameworkDAL.Data.SqlProcedure(this, "ZenrilinFW_Email_List");
     }
 
     //++ dbo.ZenrilinFW_Email_Update
-    public ZeusFrameworkDAL.Data.SqlProcedure ZeusFW_Email_Update(
+    public ZeusFrameworkDAL.Data.SqlProcedure ZenrilinFW_Email_Update(
         object id_email, object am_send_times, object ds_message_fail, object in_email_log)
     {
         // The C# argument am_send_times is bound to @am_sent_times, and ds_message_fail to
@@ -359,7 +359,7 @@ namespace AssemblyZenrilinSMTP
         }
 
         [Microsoft.SqlServer.Server.SqlProcedure]
-        public static int ZeusFW_Emailqueue_Send()
+        public static int ZenrilinFW_Emailqueue_Send()
         {
             // 1. send emails
             // 2. update info
@@ -369,7 +369,7 @@ namespace AssemblyZenrilinSMTP
 
             DataSet ds = new DataSet();
             AppDatabase dbCmd = new AppDatabase(@"server=devserver.example\SQL2008;database=Guestservices;uid=sa;password=<password>;");
-            ds = dbCmd.ZeusFW_Emailqueue_List().GetToData();
+            ds = dbCmd.ZenrilinFW_Emailqueue_List().GetToData();
 
             for (int i = 0; i <= ds.Tables[0].Rows.Count - 1; i++)
             {
@@ -441,7 +441,7 @@ namespace AssemblyZenrilinSMTP
                     am_sent = 1;
                     // The stored body is the one that was sent, which is the transformed HTML when
                     // the XSLT step ran.
-                    dbCmd.ZeusFW_Emailqueue_Update(id_email, am_sent_times, ds_body).Run();
+                    dbCmd.ZenrilinFW_Emailqueue_Update(id_email, am_sent_times, ds_body).Run();
                 }
             }
 
@@ -449,7 +449,7 @@ namespace AssemblyZenrilinSMTP
         }
 
         [Microsoft.SqlServer.Server.SqlProcedure]
-        public static int ZeusFW_EmailqueueUnit_Send(int id_email)
+        public static int ZenrilinFW_EmailqueueUnit_Send(int id_email)
         {
             // 1. send emails
             // 2. update info
@@ -463,7 +463,7 @@ namespace AssemblyZenrilinSMTP
             AppDatabase dbCmd = new AppDatabase("context connection=true");
             // Only the row or rows returned for this id_email are sent. The same id_email is used
             // when the row is updated.
-            ds = dbCmd.ZeusFW_Emailqueue_List(id_email).GetToData();
+            ds = dbCmd.ZenrilinFW_Emailqueue_List(id_email).GetToData();
 
             for (int i = 0; i <= ds.Tables[0].Rows.Count - 1; i++)
             {
@@ -528,7 +528,7 @@ namespace AssemblyZenrilinSMTP
                     am_sent = 1;
                     // The update uses the parameter id_email, because this loop does not read an
                     // id from the row.
-                    dbCmd.ZeusFW_Emailqueue_Update(id_email, am_sent_times, ds_body).Run();
+                    dbCmd.ZenrilinFW_Emailqueue_Update(id_email, am_sent_times, ds_body).Run();
                 }
             }
 
@@ -536,7 +536,7 @@ namespace AssemblyZenrilinSMTP
         }
 
         [Microsoft.SqlServer.Server.SqlProcedure]
-        public static int ZeusFW_Email_Send()
+        public static int ZenrilinFW_Email_Send()
         {
             // 1. send emails
             // 2. update info
@@ -550,7 +550,7 @@ namespace AssemblyZenrilinSMTP
             AppDatabase dbCmd = new AppDatabase("context connection=true");
             // Table 0 holds the messages and table 1 their attachments. The loop below relies on
             // both being returned, in that order.
-            ds = dbCmd.ZeusFW_Email_List().GetToData();
+            ds = dbCmd.ZenrilinFW_Email_List().GetToData();
 
 
             for (int i = 0; i <= ds.Tables[0].Rows.Count - 1; i++)
@@ -642,7 +642,7 @@ namespace AssemblyZenrilinSMTP
                     am_sent = 1;
                     // ds_message_fail is written as returned by Send, together with the raised
                     // send count and the log flag.
-                    dbCmd.ZeusFW_Email_Update(id_email, in_resent, ds_message_fail, in_email_log).Run();
+                    dbCmd.ZenrilinFW_Email_Update(id_email, in_resent, ds_message_fail, in_email_log).Run();
                 }
 
                 // Files whose flag is 1 are deleted whether or not Send succeeded.
