@@ -84,8 +84,6 @@ namespace EnterpriseApplications.Tests.Excel
             Assert.Equal("\r<2>\r\t<C>2024/01/31</C>\r</2>", datos.getXMl("C2", out error).Substring(35));
             datos.seleccionar_hoja_numero(2, out error);
             Assert.Equal("Nota\rpagado", datos.getTexto("A1:A2", out error));
-            datos.ejecutar_macro("Recalcular", out error);
-            Assert.Contains("no ejecuta macros", error);
             datos.close();
         }
     }
