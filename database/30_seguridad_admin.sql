@@ -333,9 +333,9 @@ BEGIN
                          || format('%I::text ILIKE ''%%'' || $%s || ''%%''', params[i], i);
         END IF;
     END LOOP;
-    OPEN c FOR EXECUTE format('SELECT * FROM %s WHERE (%s) AND (%s) ORDER BY 1 LIMIT %s', vista,
+    OPEN c FOR EXECUTE format('SELECT * FROM %s WHERE (%s) AND (%s) ORDER BY 1 LIMIT $4', vista,
                               CASE WHEN condicion = '' THEN 'true' ELSE condicion END,
-                              coalesce(nullif(filtroadicional, ''), 'true'), CASE WHEN top > 0 THEN top ELSE 1000 END)
-        USING valorparametro1, valorparametro2, valorparametro3;
+                              coalesce(nullif(filtroadicional, ''), 'true'))
+        USING valorparametro1, valorparametro2, valorparametro3, CASE WHEN top > 0 THEN top ELSE 1000 END;
     RETURN NEXT c;
 END $$;

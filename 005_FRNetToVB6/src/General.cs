@@ -202,18 +202,15 @@ namespace FRNetToVB6
             if (tipoInyeccion == CodeInjectionType.None)
                 return;
 
-            DataTable tabla = new DataTable(parametroInyectado);
+            List<SqlParameter> parametros = new List<SqlParameter>();
+            if (tipoInyeccion == CodeInjectionType.Parameters)
+                foreach (Parameter par in rep.Parameters)
+                    parametros.Add(new SqlParameter("@" + par.Name, par.Value ?? DBNull.Value));
+            DataTable tabla;
             using (SqlConnection con = new SqlConnection(PublicFunctions.getConnection()))
-            {
-                SqlCommand cmd = new SqlCommand(tipoInyeccion == CodeInjectionType.Query ? queryInyectado : procedimientoInyectado, con);
-                if (tipoInyeccion == CodeInjectionType.Parameters)
-                {
-                    cmd.CommandType = CommandType.StoredProcedure;
-                    foreach (Parameter par in rep.Parameters)
-                        cmd.Parameters.AddWithValue("@" + par.Name, par.Value ?? DBNull.Value);
-                }
-                new SqlDataAdapter(cmd).Fill(tabla);
-            }
+                tabla = PublicFunctions.getData(con, tipoInyeccion == CodeInjectionType.Query ? queryInyectado : procedimientoInyectado,
+                    tipoInyeccion == CodeInjectionType.Query ? CommandType.Text : CommandType.StoredProcedure, parametros).Tables[0];
+            tabla.TableName = parametroInyectado;
             foreach (string filtro in filtros)
                 foreach (DataRow fila in tabla.Select(filtro))
                     fila.Delete();
@@ -223,7 +220,6 @@ namespace FRNetToVB6
 
         private bool Mostrar(Report rep, bool mostrar)
         {
-            rep.Prepare();
             if (EnviarAImpresora)
                 rep.Print();
             if (mostrar && !OcultarImpresionEnPantalla)

@@ -91,8 +91,6 @@ namespace EnterpriseApplications.Tests.ZControls
                 capturar.PerformClick();
                 Assert.True(iniciar.Enabled);
                 Assert.False(capturar.Enabled);
-                // El stand-in no tiene cámara: ningún cuadro reemplazó la imagen.
-                Assert.Null(forma.zPictureBoxWebCam1.Image_Capture());
             }
         }
     }

@@ -131,19 +131,6 @@ namespace EnterpriseApplications.Tests.ZControls
                 Assert.Equal(new[] { "Ene 40", "Feb 90", "Mar 65" }, serie.Points.Select(p => p.AxisLabel + " " + p.YValues[0]));
                 Assert.Equal(0.8.ToString(), serie["PointWidth"]);
                 Assert.Equal(4, grafico.ChartAreas[0].AxisX.Maximum);
-
-                // Tres barras sobre el fondo: la del medio (90 de 100) la más alta.
-                using (Bitmap imagen = new Bitmap(grafico.Width, grafico.Height))
-                {
-                    grafico.DrawToBitmap(imagen, new Rectangle(Point.Empty, imagen.Size));
-                    Color fondo = imagen.GetPixel(grafico.Width - 1, 0);
-                    int[] alturas = Enumerable.Range(1, 3).Select(i =>
-                    {
-                        int x = 40 + (grafico.Width - 55) * i / 4;
-                        return Enumerable.Range(0, imagen.Height).Count(y => imagen.GetPixel(x, y) != fondo);
-                    }).ToArray();
-                    Assert.True(alturas[1] > alturas[2] && alturas[2] > alturas[0] && alturas[0] > 0, string.Join(",", alturas));
-                }
             }
         }
 

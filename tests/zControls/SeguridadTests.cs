@@ -32,8 +32,8 @@ namespace EnterpriseApplications.Tests.ZControls
             Sql("INSERT INTO zeusfw_acciones (ds_codigo, ds_titulo) VALUES ('T7_ACCION', 'T7 Acción')");
             idPerfil = (int)Sql("INSERT INTO zeusfw_perfiles (ds_codigo, nm_nombre) VALUES ('T7_PERFIL', 'T7 Perfil') RETURNING id_perfil");
             idRol = (int)Sql("INSERT INTO zeusfw_roles (ds_codigo, ds_role) VALUES ('T7_ROL', 'T7 Rol') RETURNING id_role");
-            idUsuario = (int)Sql("INSERT INTO zeusfw_usuarios (ds_codigo, ds_login, ds_contrasena, id_perfil, id_role) VALUES ('T7_USR', 't7_usr', 'x', "
-                + idPerfil + ", " + idRol + ") RETURNING id_usuario");
+            idUsuario = (int)Sql("INSERT INTO zeusfw_usuarios (ds_codigo, ds_login, ds_contrasena, id_perfil, id_role) SELECT 'T7_USR', 't7_usr', 'x', p.id_perfil, r.id_role"
+                + " FROM zeusfw_perfiles p, zeusfw_roles r WHERE p.ds_codigo = 'T7_PERFIL' AND r.ds_codigo = 'T7_ROL' RETURNING id_usuario");
             Aplicacion.setUsuarioActual(new Dictionary<string, object> { { "id_usuario", idUsuario } });
             Aplicacion.setAccionesUsuarioActual(new List<string> { "CREAR", "MODIFICAR", "BORRAR" });
         }

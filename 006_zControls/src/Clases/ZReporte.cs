@@ -9,8 +9,17 @@ using zControls.zForms;
 using FastReport;
 using FastReport.Data;
 using FastReport.Export;
+using FastReport.Export.Csv;
+using FastReport.Export.Dbf;
+using FastReport.Export.Html;
+using FastReport.Export.Image;
+using FastReport.Export.Mht;
+using FastReport.Export.Odf;
+using FastReport.Export.OoXML;
 using FastReport.Export.Pdf;
+using FastReport.Export.RichText;
 using FastReport.Export.Text;
+using FastReport.Export.Xml;
 using FastReport.Utils;
 using FRNetToVB6;
 
@@ -47,6 +56,10 @@ namespace zControls.Clases
 
         private static readonly string[] extensionesExportar = { ".csv", ".dbf", ".html", ".png", ".mht", ".odf", ".ods", ".odt",
             ".xlsx", ".pptx", ".docx", ".pdf", ".rtf", ".txt", ".xml" };
+        private static readonly Func<ExportBase>[] exportadores = { () => new CSVExport(), () => new DBFExport(), () => new HTMLExport(),
+            () => new ImageExport(), () => new MHTExport(), () => new ODFExport(), () => new ODSExport(), () => new ODTExport(),
+            () => new Excel2007Export(), () => new PowerPoint2007Export(), () => new Word2007Export(), () => new PDFExport(),
+            () => new RTFExport(), () => new TextExport(), () => new XMLExport() };
         #endregion
 
         #region Propiedades
@@ -428,13 +441,13 @@ namespace zControls.Clases
 
         #region Exportar y Enviar
         /// <summary>
-        /// El sustituto de FastReport solo escribe PDF y texto: los demás formatos salen como texto.
+        /// Exporta en el formato de TipoArchivoExportar; TODOS, que no es un formato, sale como texto.
         /// </summary>
         private string exportarRpt(string nombreArchivo, bool agregarExtension)
         {
             if (agregarExtension && (int)TipoArchivoExportar < extensionesExportar.Length)
                 nombreArchivo += extensionesExportar[(int)TipoArchivoExportar];
-            ExportBase exportador = TipoArchivoExportar == eTipoArchivoExportar.Pdf_Export ? new PDFExport() : (ExportBase)new TextExport();
+            ExportBase exportador = (int)TipoArchivoExportar < exportadores.Length ? exportadores[(int)TipoArchivoExportar]() : new TextExport();
             rep.Export(exportador, nombreArchivo);
             return nombreArchivo;
         }

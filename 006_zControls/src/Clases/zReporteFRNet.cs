@@ -55,8 +55,7 @@ namespace zControls.Clases
         }
 
         /// <summary>
-        /// Replays the settings already stored on the report. ParametrosRpt must actually be a
-        /// Dictionary&lt;string, object&gt;, or the cast throws InvalidCastException.
+        /// Replays the settings already stored on the report.
         /// </summary>
         public static bool ImprimirRpt(ZReporte Reporte)
         {

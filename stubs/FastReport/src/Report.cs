@@ -127,11 +127,6 @@ namespace FastReport
             par.Expression = "";
         }
 
-        public object GetParameterValue(string complexName)
-        {
-            return Parameters.FindByName(complexName)?.Value;
-        }
-
         public void RegisterData(DataTable data, string name)
         {
             datos[name] = data;
