@@ -177,6 +177,7 @@ namespace zControls
                     {
                         Aplicacion.setParametrosSistema();
                         Aplicacion.setUsuarioActual(_result);
+                        Aplicacion.setLoginActual(ds_login);
                         setAccionesUsuario();
                         if (this.validarVersion)
                         {

@@ -206,8 +206,10 @@ namespace zControls
             {
                 // When the designer has defined columns, auto-generation is turned off and columns
                 // are bound by position. Designer column k takes the table's column k, so there
-                // must be at least as many designer columns as table columns.
-                if (Columns.Count > 0)
+                // must be at least as many designer columns as table columns. Columns that an
+                // earlier fill generated (auto-generation still on, a table bound) are not the
+                // designer's: Mono drops them when DataSource changes.
+                if (Columns.Count > 0 && !(AutoGenerateColumns && DataSource != null))
                 {
                     AutoGenerateColumns = false;
                     // asigna el name a DataPropertyName de las columnas con mismo indice, antes de ligar la

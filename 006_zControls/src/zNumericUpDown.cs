@@ -47,6 +47,8 @@ namespace zControls
                         return null;
                     }
                     parametroSQL.ParameterName = "@" + g.ParametroSP;
+                    // El numero tecleado pasa a Value (Mono no lo toma hasta validar el texto)
+                    ValidateEditText();
                     parametroSQL.Value = this.Value;
                     return parametroSQL;
                 }
@@ -70,6 +72,7 @@ namespace zControls
         /// </summary>
         /// <returns></returns>
         public object getValor() {
+            ValidateEditText();
             return this.Value;
         }
         /// <summary>

@@ -69,7 +69,6 @@ namespace zControls
             this.zbtnGuardarDisco.TabIndex = 7;
             this.zbtnGuardarDisco.Traducir = true;
             this.zbtnGuardarDisco.UseVisualStyleBackColor = false;
-            this.zbtnGuardarDisco.Visible = false;
             this.zbtnGuardarDisco.Click += new System.EventHandler(this.zbtnGuardarDisco_Click);
             // 
             // zbtnCapturar

@@ -237,8 +237,29 @@ namespace zControls
             }
         }
 
+        //Guardamos en disco la imagen que se muestra, en el archivo y formato que elija el usuario
         private void zbtnGuardarDisco_Click(object sender, EventArgs e)
         {
+            this.formulario = Aplicacion.BuscarContenedorPrincipal(this);
+            try
+            {
+                if (zPictureImgen.Image == null)
+                {
+                    return;
+                }
+                SaveFileDialog imageSaveDialog = new SaveFileDialog();
+                imageSaveDialog.Filter = "JPG files (*.jpg)|*.jpg|Bitmap files (*.bmp)|*.bmp|PNG files (*.png)|*.png";
+                imageSaveDialog.Title = "Guardar Imagen";
+                if (imageSaveDialog.ShowDialog() == DialogResult.OK)
+                {
+                    ImageFormat[] formatos = { ImageFormat.Jpeg, ImageFormat.Bmp, ImageFormat.Png };
+                    zPictureImgen.Image.Save(imageSaveDialog.FileName, formatos[imageSaveDialog.FilterIndex - 1]);
+                }
+            }
+            catch (Exception ex)
+            {
+                this.formulario.creaManejadorErrores(ex);
+            }
         } 
         #endregion
     }

@@ -20,7 +20,13 @@ namespace EnterpriseApplications.Tests.Support
 
         public Ui Al<T>(Action<T> accion) where T : Form
         {
-            pasos.Add(Tuple.Create(typeof(T), (Action<Form>)(f => accion((T)f))));
+            return Al(typeof(T), f => accion((T)f));
+        }
+
+        /// <summary>Para las formas que no se pueden nombrar, como la de los diálogos de archivo de Mono.</summary>
+        public Ui Al(Type tipo, Action<Form> accion)
+        {
+            pasos.Add(Tuple.Create(tipo, accion));
             return this;
         }
 

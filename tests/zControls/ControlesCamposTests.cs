@@ -2,6 +2,10 @@ extern alias zcontrols;
 using System;
 using System.Data;
 using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using EnterpriseApplications.Tests.Support;
@@ -62,7 +66,7 @@ namespace EnterpriseApplications.Tests.ZControls
                 forma.zRichTextBox1.Text = "Cliente nuevo";
                 forma.zMaskedTextBox1.Text = "6015550123";
                 forma.zTextNumeric1.Text = "1234.5";
-                forma.zNumericUpDown1.Value = 4;
+                forma.zNumericUpDown1.Controls.OfType<TextBox>().Single().Text = "4";
                 using (Bitmap foto = new Bitmap(8, 6))
                 {
                     forma.zPictureBoxWebCam1.setValor(forma.zPictureBoxWebCam1.convertiraBytes(foto));
@@ -92,6 +96,33 @@ namespace EnterpriseApplications.Tests.ZControls
                 Assert.True(iniciar.Enabled);
                 Assert.False(capturar.Enabled);
             }
+        }
+
+        [Fact]
+        public void zPictureBoxWebCam_GuardaLaImagenEnElArchivoElegido()
+        {
+            string archivo = Path.Combine(Path.GetTempPath(), "webcam" + Guid.NewGuid().ToString("N") + ".png");
+            using (FormaFicha forma = Mostrar(new FormaFicha()))
+            using (Bitmap foto = new Bitmap(8, 6))
+            {
+                forma.zPictureBoxWebCam1.setValor(forma.zPictureBoxWebCam1.convertiraBytes(foto));
+                // El usuario elige PNG, escribe el nombre y pulsa Guardar en el diálogo de archivo de Mono.
+                ui.Al(typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic), d =>
+                {
+                    object dialogo = d.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d);
+                    T Campo<T>(string nombre) => (T)typeof(FileDialog).GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo);
+                    Campo<ComboBox>("fileTypeComboBox").SelectedIndex = 2;
+                    Campo<ComboBox>("fileNameComboBox").Text = archivo;
+                    Campo<Button>("openSaveButton").PerformClick();
+                });
+                Ui.Control<Button>(forma, "zbtnGuardarDisco").PerformClick();
+            }
+            using (Image guardada = Image.FromFile(archivo))
+            {
+                Assert.Equal(ImageFormat.Png.Guid, guardada.RawFormat.Guid);
+                Assert.Equal(new Size(8, 6), guardada.Size);
+            }
+            File.Delete(archivo);
         }
     }
 }

@@ -118,8 +118,9 @@ namespace EnterpriseApplications.Tests.ZControls
                 string Pagina(string boton)
                 {
                     Ui.Control<Button>(paginacion, boton).PerformClick();
-                    DataTable filas = (DataTable)forma.zGrid1.DataSource;
-                    return paginacion.PaginaActual + "/" + paginacion.TotalPaginas + ": " + filas.Rows[0]["ds_nombre"] + " (" + filas.Rows.Count + ")";
+                    // Lo que muestra la grilla: cada página es un nuevo llenado de sus columnas y filas.
+                    DataGridViewRowCollection filas = forma.zGrid1.Rows;
+                    return paginacion.PaginaActual + "/" + paginacion.TotalPaginas + ": " + filas[0].Cells["ds_nombre"].Value + " (" + (filas.Count - 1) + ")";
                 }
 
                 Assert.Equal("1/3: Cliente 1 (10)", Pagina("zBoton1"));

@@ -2,6 +2,7 @@ extern alias zcontrols;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -62,6 +63,24 @@ namespace EnterpriseApplications.Tests.ZControls
         }
 
         [Fact]
+        public void LaCargaDeLaBaseDejaLosDatosDeArranqueParaDespuesDelPrimerUsuario()
+        {
+            // database/load.sh con un psql que anota los archivos que recibe.
+            string carpeta = Path.Combine(Path.GetTempPath(), "psql" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(carpeta);
+            File.WriteAllText(Path.Combine(carpeta, "psql"), "#!/bin/sh\necho \"$@\" > \"$(dirname \"$0\")/archivos\"\n");
+            Process.Start("chmod", "+x " + Path.Combine(carpeta, "psql")).WaitForExit();
+            ProcessStartInfo carga = new ProcessStartInfo("bash", Path.Combine(Path.GetDirectoryName(ValdeNor.ValdeNorTests.Muestras()), "..", "database", "load.sh")) { UseShellExecute = false };
+            carga.EnvironmentVariables["PATH"] = carpeta + ":" + carga.EnvironmentVariables["PATH"];
+            Process.Start(carga).WaitForExit();
+            string archivos = File.ReadAllText(Path.Combine(carpeta, "archivos"));
+            Directory.Delete(carpeta, true);
+
+            Assert.Contains("-f 10_seguridad.sql", archivos);
+            Assert.DoesNotContain("seed_", archivos);
+        }
+
+        [Fact]
         public void ElPerfilDeConexionSeEscribeCifradoYSeLeeDeNuevo()
         {
             string[] leido = new string[8];
@@ -96,6 +115,7 @@ namespace EnterpriseApplications.Tests.ZControls
                 ingreso.Entrar(codigo.ToUpper(), "clave");
                 Assert.Single(ui.Mensajes);
                 Assert.Equal(id, Aplicacion.getUsuarioActual()["id_usuario"]);
+                Assert.Equal(codigo.ToUpper(), Aplicacion.getLoginActual());
                 Assert.Equal(new[] { codigo }, Aplicacion.getAccionesUsuarioActual());
                 Assert.NotNull(Aplicacion.getParametrosSistema());
                 Assert.True(inicio.Visible);

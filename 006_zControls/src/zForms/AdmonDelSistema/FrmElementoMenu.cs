@@ -159,13 +159,14 @@ namespace zControls.zForms.AdmonDelSistema
                         zComboBoxForm.Items.Add(type.FullName);
                     }
                 }
-                // From this library, only the system administration forms are listed.
+                // From this library, only the system administration forms are listed, once (when
+                // zControls.exe is itself the program, the loop above already listed them).
                 types = Assembly.GetExecutingAssembly().GetTypes();
                 foreach (Type type in types)
                 {
                     if (baseForm.IsAssignableFrom(type))
                     {
-                        if (type.FullName.Contains("zControls.zForms.AdmonDelSistema"))
+                        if (type.FullName.Contains("zControls.zForms.AdmonDelSistema") && !zComboBoxForm.Items.Contains(type.FullName))
                         {
                             zComboBoxForm.Items.Add(type.FullName);
                         }
