@@ -60,8 +60,9 @@ namespace zControls
             try
             {
                 // If activarAnimacion never ran, hilo is null. The exception is swallowed and the
-                // image reset below is skipped too.
-                this.hilo.Abort();
+                // image reset below is skipped too. The thread only sets one image, so it is waited
+                // for: Mono can crash when a thread is aborted while it loads the image.
+                this.hilo.Join();
                 // This puts back the resting icon that the designer assigns.
                 this.zPictureBox1.Image = Properties.Resources.ZEUS1;
             }

@@ -37,6 +37,21 @@ namespace EnterpriseApplications.Tests.ZControls
         }
 
         [Fact]
+        public void BarraZ_LaAnimacionDeCadaProcesoTerminaAlApagarla()
+        {
+            // procesar la enciende y la apaga en cada llamada; abortar el hilo a media carga de la imagen tumbaba Mono.
+            using (BarraZ barra = new BarraZ())
+            {
+                for (int i = 0; i < 200; i++)
+                {
+                    barra.activarAnimacion();
+                    barra.desactivarAnimacion();
+                    Assert.False(barra.hilo.IsAlive);
+                }
+            }
+        }
+
+        [Fact]
         public void ProcesarControles_ReuneLosParametrosDelGrupo()
         {
             using (FormaUsuarios forma = new FormaUsuarios())
