@@ -32,14 +32,14 @@ RETURNS TABLE("Usuario" varchar, "Otorgar_permiso" integer, "Crear" integer, "Co
     SELECT usuario, otorgar_permiso, crear, consultar FROM zenrilin_excel_usuario ORDER BY usuario;
 $$;
 
--- The users of the edited profiles (xml: <rows><row><Nombre/><Otorgar_permiso/><Crear/><Consultar/>…</row></rows>),
--- each with its profile's new flags. Nothing is saved: AdicionarPermisosEspeciales saves the grids.
+-- The users of the edited profiles (xml: <rows><row><Nombre/><Otorgar_permiso/><Crear/><Consultar/>…</row></rows>, flags
+-- true/false or 1/0), each with its profile's new flags (1/0). Nothing is saved: AdicionarPermisosEspeciales saves the grids.
 CREATE FUNCTION zenrilin®excelspsqlw_spactualizarusuariosespeciales(xml text DEFAULT NULL, op text DEFAULT NULL, vchxml text DEFAULT NULL)
 RETURNS TABLE("Usuario" varchar, "Otorgar_permiso" integer, "Crear" integer, "Consultar" integer) LANGUAGE sql AS $$
-    SELECT u.usuario, p.otorgar, p.crear, p.consultar
+    SELECT u.usuario, p.otorgar::integer, p.crear::integer, p.consultar::integer
     FROM xmltable('/rows/row' PASSING xmlparse(document coalesce(xml, '<rows/>'))
-                  COLUMNS nombre varchar PATH 'Nombre', otorgar integer PATH 'Otorgar_permiso',
-                          crear integer PATH 'Crear', consultar integer PATH 'Consultar') p
+                  COLUMNS nombre varchar PATH 'Nombre', otorgar boolean PATH 'Otorgar_permiso',
+                          crear boolean PATH 'Crear', consultar boolean PATH 'Consultar') p
     JOIN zenrilin_excel_usuario u ON u.perfil = p.nombre
     ORDER BY u.usuario;
 $$;

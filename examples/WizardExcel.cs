@@ -45,8 +45,8 @@ namespace Examples
 
             foreach (Xl.Worksheet hoja in excel.ActiveWorkbook.Worksheets)
                 foreach (Xl.PivotTable pt in Enumerable.Range(1, ((Xl.PivotTables)hoja.PivotTables()).Count).Select(i => hoja.PivotTables(i)))
-                    Console.WriteLine("Tabla dinámica '" + pt.Name + "' en '" + hoja.Name + "': filas " + ((Xl.PivotField)pt.PivotFields("nombre")).Orientation +
-                        ", valores " + ((Xl.PivotField)pt.PivotFields("crear")).Orientation + "; origen: " + pt.PivotCache().CommandText);
+                    Console.WriteLine("Tabla dinámica '" + pt.Name + "' en '" + hoja.Name + "': " +
+                        string.Join(", ", ((Xl.PivotFields)pt.PivotFields()).Cast<Xl.PivotField>().Select(c => c.Name + " " + c.Orientation)) + "; origen: " + pt.PivotCache().CommandText);
             string libro = Path.Combine(carpeta, "wizard.xlsx");
             excel.ActiveWorkbook.SaveAs(libro);
             excel.Quit();

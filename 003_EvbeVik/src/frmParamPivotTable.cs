@@ -39,11 +39,18 @@ namespace EvbeVik
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
+                // SelectedIndexChanged as well: Mono's drop-down list never raises TextChanged.
                 if (_cmbTipo != null)
+                {
                     _cmbTipo.TextChanged -= cmbTipo_TextChanged;
+                    _cmbTipo.SelectedIndexChanged -= cmbTipo_TextChanged;
+                }
                 _cmbTipo = value;
                 if (_cmbTipo != null)
+                {
                     _cmbTipo.TextChanged += cmbTipo_TextChanged;
+                    _cmbTipo.SelectedIndexChanged += cmbTipo_TextChanged;
+                }
             }
         }
 
@@ -580,6 +587,8 @@ namespace EvbeVik
             this.Panel6.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
+            // The fixed size follows the font scaling of the controls, as on Windows (Mono scales only the controls).
+            this.MinimumSize = this.MaximumSize = this.Size;
         }
 
         /// <summary>
@@ -636,7 +645,7 @@ namespace EvbeVik
         #region "Funciones"
         /// <summary>
         /// Load still resets the columns of all five lists, including lists passed in by a caller,
-        /// but it keeps their items. Setting SelectedIndex to 0 raises TextChanged with "Normal",
+        /// but it keeps their items. Setting SelectedIndex to 0 raises SelectedIndexChanged with "Normal",
         /// which disables the style number.
         /// </summary>
         private void frmParamPivotTable_Load(object sender, EventArgs e)

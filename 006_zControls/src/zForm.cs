@@ -472,8 +472,9 @@ namespace zControls
                 // read before the height is reduced on the next line.
                 FormHeight = this.Height;
                 // The bar starts hidden, so the form is shrunk by its height at once and grows
-                // back only when a message is shown.
-                if (OcultarBarraMensajes) this.Height = FormHeight - BarraMensajes.Height;
+                // back only when a message is shown; never below MinimumSize, which Windows keeps
+                // and Mono does not.
+                if (OcultarBarraMensajes) this.Height = Math.Max(FormHeight - BarraMensajes.Height, MinimumSize.Height);
                 string valor;
                                
                 //Si no existe el param OP, se crea una por defecto
@@ -517,7 +518,7 @@ namespace zControls
             // shows and shrinks back when it hides. FormHeight is 0 until Load runs, so calls made
             // before Load only toggle visibility. With the designer sizes, a 326-pixel client area
             // and a 49-pixel bar give 326 while showing and 277 while hidden.
-            if (OcultarBarraMensajes && FormHeight > 0) this.Height = this.BarraMensajes.Visible ? FormHeight : FormHeight - BarraMensajes.Height;
+            if (OcultarBarraMensajes && FormHeight > 0) this.Height = this.BarraMensajes.Visible ? FormHeight : Math.Max(FormHeight - BarraMensajes.Height, MinimumSize.Height);
         }
 
         private void zForm_FormClosing(object sender, FormClosingEventArgs e)

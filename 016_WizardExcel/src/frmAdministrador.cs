@@ -53,8 +53,13 @@ namespace WizardExcel
 
                 // The copy receives the extra "modificado" column that the hidden grid column
                 // binds to. Read-only was cleared on the source columns first so the check boxes
-                // can be edited.
-                DataTable détail_copie = dt.Copy();
+                // can be edited. Its 1/0 flags are Boolean, the only values that Mono's check box
+                // cell shows ticked and toggles.
+                DataTable détail_copie = dt.Clone();
+                foreach (string permiso in new[] { "Otorgar_permiso", "Crear", "Consultar" })
+                    détail_copie.Columns[permiso].DataType = typeof(bool);
+                foreach (DataRow fila in dt.Rows)
+                    détail_copie.Rows.Add(fila.ItemArray);
                 //création de la colonne...
                 DataColumn nouvelleColonnone = new DataColumn();
 
@@ -136,21 +141,21 @@ namespace WizardExcel
                      on Convert.ToString(_dtmater["Usuario"]) equals Convert.ToString(_dtchild["Usuario"])
                      select new { _dtmater, _dtchild })
                 .ToList()
-                .ForEach(o => o._dtmater.SetField<string>("Otorgar_permiso", o._dtchild["Otorgar_permiso"].ToString()));
+                .ForEach(o => o._dtmater.SetField("Otorgar_permiso", o._dtchild["Otorgar_permiso"]));
 
                     (from _dtmater in dt2.AsEnumerable()
                      join _dtchild in dt1.AsEnumerable()
                      on Convert.ToString(_dtmater["Usuario"]) equals Convert.ToString(_dtchild["Usuario"])
                      select new { _dtmater, _dtchild })
                 .ToList()
-                .ForEach(o => o._dtmater.SetField<string>("Crear", o._dtchild["Crear"].ToString()));
+                .ForEach(o => o._dtmater.SetField("Crear", o._dtchild["Crear"]));
 
                     (from _dtmater in dt2.AsEnumerable()
                      join _dtchild in dt1.AsEnumerable()
                      on Convert.ToString(_dtmater["Usuario"]) equals Convert.ToString(_dtchild["Usuario"])
                      select new { _dtmater, _dtchild })
                 .ToList()
-                .ForEach(o => o._dtmater.SetField<string>("Consultar", o._dtchild["Consultar"].ToString()));
+                .ForEach(o => o._dtmater.SetField("Consultar", o._dtchild["Consultar"]));
 
                     //refrescar grill
                     grdUsuario.DataSource = dt2;
@@ -226,8 +231,7 @@ namespace WizardExcel
                 // Usuario and the Perfil grid.
                 _usuario_perfil += dgvr.Cells[busqueda].Value.ToString() + ",";
 
-                // The check box columns store 1 and 0, which Convert.ToBoolean maps to true and
-                // false.
+                // The check box columns hold the stored 1 and 0 as true and false.
                 bool Tiene_Permiso = Convert.ToBoolean(dgvr.Cells["Otorgar_permiso"].Value);
                 _otorgar_permisos += (Tiene_Permiso == true ? 1 : 0) + ",";
 
@@ -266,7 +270,7 @@ namespace WizardExcel
 
             colcombox.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.ColumnHeader;
             colcombox.ThreeState = false;
-            // Bound values are 1 and 0 rather than booleans, matching what getUsuarios_Perfiles
+            // The stored values are 1 and 0 (bound as Boolean), matching what getUsuarios_Perfiles
             // converts.
             colcombox.TrueValue = 1;
             colcombox.FalseValue = 0;

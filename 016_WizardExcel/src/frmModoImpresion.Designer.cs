@@ -254,6 +254,8 @@ namespace WizardExcel
             this.pnlPivots.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
+            // The fixed size follows the font scaling of the controls, as on Windows (Mono scales only the controls).
+            this.MinimumSize = this.MaximumSize = this.Size;
 
         }
 

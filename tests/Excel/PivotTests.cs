@@ -55,6 +55,32 @@ namespace EnterpriseApplications.Tests.Excel
         }
 
         [Fact]
+        public void Picking_a_type_enables_its_styles_and_the_chosen_style_formats_the_pivot()
+        {
+            var dt = new DataTable();
+            foreach (string c in new[] { "usuario", "crear" }) dt.Columns.Add(c);
+            var excel = new Xl.Application();
+            excel.Workbooks.Add();
+            using (var ui = new Ui())
+            using (var cn = new SqlConnection(WizardExcelTests.Cadena))
+            {
+                cn.Open();
+                var dialogo = new frmParamPivotTable(excel, cn, WizardExcelTests.Cadena, dt, "SELECT usuario, crear FROM zenrilin_excel_usuario");
+                dialogo.Show();
+                var estilo = Ui.Control<NumericUpDown>(dialogo, "txtNumUp");
+                Assert.False(estilo.Enabled);
+                Ui.Control<ComboBox>(dialogo, "cmbTipo").SelectedItem = "Reporte";
+                Assert.True(estilo.Enabled);
+                estilo.Value = 3;
+                Ui.Control<ListView>(dialogo, "LstFilas").Items.Add("usuario");
+                Ui.Control<ListView>(dialogo, "LstDatos").Items.Add("crear");
+                Ui.Control<Button>(dialogo, "btnEjecutar").PerformClick();
+                Assert.Empty(ui.Mensajes);
+            }
+            Assert.Equal(Xl.XlPivotFormatType.xlReport3, ((Xl.PivotTable)((Xl.Worksheet)excel.ActiveSheet).PivotTables("Pivot Table 1")).Formato);
+        }
+
+        [Fact]
         public void A_statement_longer_than_254_characters_is_stored_and_the_cache_runs_it_by_number()
         {
             string sql = "SELECT perfil, usuario, crear FROM zenrilin_excel_usuario WHERE usuario <> '" + new string('x', 250) + "'";

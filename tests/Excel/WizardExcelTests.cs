@@ -1,3 +1,4 @@
+extern alias zcontrols;
 using EnterpriseApplications.Tests.Support;
 using System;
 using System.Collections.Generic;
@@ -5,6 +6,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using WizardExcel;
 using Xunit;
@@ -113,6 +115,28 @@ namespace EnterpriseApplications.Tests.Excel
         }
 
         [Fact]
+        public void Mode_and_pivot_dialogs_hold_every_control_inside_a_window_within_their_maximum_size()
+        {
+            var excel = new Xl.Application();
+            excel.Workbooks.Add();
+            using (var ui = new Ui())
+            using (var cn = new SqlConnection(Cadena))
+            {
+                cn.Open();
+                foreach (zcontrols::zControls.zForm dialogo in new zcontrols::zControls.zForm[] { new frmModoImpresion(cn, Consulta, Cadena, true, false, excel),
+                    new EvbeVik.frmParamPivotTable(excel, cn, Cadena, new DataTable(), Consulta) })
+                {
+                    dialogo.Show();
+                    Assert.True(dialogo.Width <= dialogo.MaximumSize.Width && dialogo.Height <= dialogo.MaximumSize.Height, dialogo.Name + ": " + dialogo.Size);
+                    foreach (Control control in dialogo.Controls.Cast<Control>().Where(c => c.Visible))
+                        Assert.True(dialogo.ClientRectangle.Contains(control.Bounds), dialogo.Name + ": " + control.Name);
+                    dialogo.ConfirmarAlSalir = false;
+                    dialogo.Close();
+                }
+            }
+        }
+
+        [Fact]
         public void Query_rows_go_to_the_callers_Excel_a_text_file_and_a_screen_grid()
         {
             var excel = new Xl.Application();
@@ -146,11 +170,15 @@ namespace EnterpriseApplications.Tests.Excel
                 var admin = new frmAdministrador();
                 admin.Show();
                 var perfiles = Ui.Control<DataGridView>(admin, "grdPerfil");
-                DataGridViewCell consultar = perfiles.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Perfil"].Value == "P" + marca).Cells["Consultar"];
-                perfiles.CurrentCell = consultar;
-                perfiles.BeginEdit(true);
-                ((IDataGridViewEditingCell)consultar).EditingCellFormattedValue = true;
-                perfiles.EndEdit();
+                DataGridViewRow perfil = perfiles.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Perfil"].Value == "P" + marca);
+                // Clicks on the check boxes, as the user's: the stored Crear is taken away, Consultar is given.
+                foreach (DataGridViewCell permiso in new[] { perfil.Cells["Crear"], perfil.Cells["Consultar"] })
+                {
+                    perfiles.CurrentCell = permiso;
+                    typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(perfiles, new object[] { new DataGridViewCellEventArgs(permiso.ColumnIndex, perfil.Index) });
+                    perfiles.EndEdit();
+                }
                 // Leaving the grid commits the edited row to its table.
                 perfiles.BindingContext[perfiles.DataSource].EndCurrentEdit();
                 Ui.Control<RadioButton>(admin, "rdbUsuario").Checked = true;
@@ -161,9 +189,9 @@ namespace EnterpriseApplications.Tests.Excel
                 admin.Show();
                 Func<string, string, DataGridViewRow> fila = (grilla, nombre) => Ui.Control<DataGridView>(admin, grilla).Rows.Cast<DataGridViewRow>()
                     .Single(r => (string)r.Cells[grilla == "grdPerfil" ? "Perfil" : "Usuario"].Value == nombre);
-                Assert.Equal(new object[] { 0, 1, 1 }, new[] { "Otorgar_permiso", "Crear", "Consultar" }.Select(c => fila("grdPerfil", "P" + marca).Cells[c].Value));
-                Assert.Equal(new object[] { 0, 1, 1 }, new[] { "Otorgar_permiso", "Crear", "Consultar" }.Select(c => fila("grdUsuario", "U" + marca).Cells[c].Value));
-                Assert.Equal(new object[] { 0, 0, 0 }, new[] { "Otorgar_permiso", "Crear", "Consultar" }.Select(c => fila("grdUsuario", "U" + marca + "b").Cells[c].Value));
+                Assert.Equal(new object[] { false, false, true }, new[] { "Otorgar_permiso", "Crear", "Consultar" }.Select(c => fila("grdPerfil", "P" + marca).Cells[c].Value));
+                Assert.Equal(new object[] { false, false, true }, new[] { "Otorgar_permiso", "Crear", "Consultar" }.Select(c => fila("grdUsuario", "U" + marca).Cells[c].Value));
+                Assert.Equal(new object[] { false, false, false }, new[] { "Otorgar_permiso", "Crear", "Consultar" }.Select(c => fila("grdUsuario", "U" + marca + "b").Cells[c].Value));
                 admin.ConfirmarAlSalir = wizard.ConfirmarAlSalir = false;
                 admin.Close();
             }

@@ -1,6 +1,7 @@
-// Stand-in for Excel's pivot objects (PivotCaches, PivotCache, PivotTables, PivotTable, PivotField): they hold the source
+// Stand-in for Excel's pivot objects (PivotCaches, PivotCache, PivotTables, PivotTable, PivotFields, PivotField): they hold the source
 // and layout they are given; nothing is queried or drawn.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -64,9 +65,11 @@ namespace Microsoft.Office.Interop.Excel
 
         public PivotCache PivotCache() { return cache; }
 
-        /// <summary>The field of that name (created on first use, hidden until oriented).</summary>
-        public object PivotFields(object Index)
+        /// <summary>With no Index the table's PivotFields collection, else the field of that name (created on first use,
+        /// hidden until oriented).</summary>
+        public object PivotFields(object Index = null)
         {
+            if (Index == null || Index == Type.Missing) return new PivotFields(campos);
             string nombre = Convert.ToString(Index);
             PivotField campo = campos.FirstOrDefault(c => c.Name == nombre);
             if (campo == null) campos.Add(campo = new PivotField(nombre));
@@ -87,6 +90,13 @@ namespace Microsoft.Office.Interop.Excel
         public void PivotSelect(string Name, XlPTSelectionMode Mode = XlPTSelectionMode.xlDataAndLabel, object UseStandardName = null) { }
 
         public void Format(XlPivotFormatType Format) { Formato = Format; }
+    }
+
+    public class PivotFields : IEnumerable
+    {
+        private readonly List<PivotField> campos;
+        internal PivotFields(List<PivotField> campos) { this.campos = campos; }
+        public IEnumerator GetEnumerator() { return campos.GetEnumerator(); }
     }
 
     public class PivotField
