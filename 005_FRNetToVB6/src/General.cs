@@ -55,7 +55,7 @@ namespace FRNetToVB6
         }
 
         /// <summary>
-        /// A row filter expression (DataTable.Select syntax); every injected row it matches is removed.
+        /// A row filter expression (DataTable.Select syntax); the report keeps the injected rows that match every filter.
         /// </summary>
         public void addSQLProcedureFilterReportGrid(string filtro)
         {
@@ -205,15 +205,15 @@ namespace FRNetToVB6
             List<SqlParameter> parametros = new List<SqlParameter>();
             if (tipoInyeccion == CodeInjectionType.Parameters)
                 foreach (Parameter par in rep.Parameters)
-                    parametros.Add(new SqlParameter("@" + par.Name, par.Value ?? DBNull.Value));
+                    // A parameter with only its default in the report gets the value of that expression, as the report shows it.
+                    parametros.Add(new SqlParameter("@" + par.Name, par.Value ?? (string.IsNullOrEmpty(par.Expression) ? DBNull.Value : rep.Calc(par.Expression))));
             DataTable tabla;
             using (SqlConnection con = new SqlConnection(PublicFunctions.getConnection()))
                 tabla = PublicFunctions.getData(con, tipoInyeccion == CodeInjectionType.Query ? queryInyectado : procedimientoInyectado,
                     tipoInyeccion == CodeInjectionType.Query ? CommandType.Text : CommandType.StoredProcedure, parametros).Tables[0];
             tabla.TableName = parametroInyectado;
             foreach (string filtro in filtros)
-                foreach (DataRow fila in tabla.Select(filtro))
-                    fila.Delete();
+                tabla = new DataView(tabla, filtro, null, DataViewRowState.CurrentRows).ToTable(parametroInyectado);
             tabla.AcceptChanges();
             rep.RegisterData(tabla, parametroInyectado);
         }

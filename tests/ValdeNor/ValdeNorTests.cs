@@ -96,7 +96,7 @@ namespace EnterpriseApplications.Tests.ValdeNor
         }
 
         [Fact]
-        public void An_injected_procedure_feeds_the_report_rows_less_the_filtered_ones()
+        public void An_injected_procedure_gets_the_reports_default_year_and_feeds_the_rows_the_filter_matches()
         {
             string cliente = Guid.NewGuid().ToString("N").Substring(0, 12);
             using (var cnn = new SqlConnection("Data Source=127.0.0.1,1433;Initial Catalog=enterprise;User ID=enterprise;Password=enterprise"))
@@ -108,12 +108,14 @@ namespace EnterpriseApplications.Tests.ValdeNor
                 cmd.ExecuteNonQuery();
             }
 
-            string pdf = Ejecutar(Solicitud("<SQLProcedureFilter>total &lt; 10</SQLProcedureFilter><InjectionType>Parameters</InjectionType>"
+            string pdf = Ejecutar(Solicitud("<SQLProcedureFilter>total &gt; 10</SQLProcedureFilter><InjectionType>Parameters</InjectionType>"
                 + "<Injected_StoredProcedure>frnet_ventas_cliente</Injected_StoredProcedure><Injected_Parameter>Ventas</Injected_Parameter><Injected_Query/>"
                 + "<ExecutionType ExecutionType=\"ExportFromXmlParmasToPDF\"/><ExportFromXmlParmasToPDF><Archivo>samples/ventas.frx</Archivo><Mostrar>1</Mostrar>"
-                + "<Parametros><P name=\"Cliente\" datatype=\"String\">" + cliente + "</P><P name=\"Anio\" datatype=\"Int32\">2024</P></Parametros>"
+                + "<Parametros><P name=\"Cliente\" datatype=\"String\">" + cliente + "</P></Parametros>"
                 + "<Archivo>ventas.pdf</Archivo></ExportFromXmlParmasToPDF>"));
 
+            // Anio is the report's default, 2024: the procedure leaves out 2023's Azucar; the filter keeps only Cafe.
+            Assert.Contains("(Cliente: " + cliente + "   Anio: 2024) Tj", pdf);
             Assert.Contains("(Cafe   25.50) Tj", pdf);
             Assert.DoesNotContain("(Te ", pdf);
             Assert.DoesNotContain("Azucar", pdf);

@@ -39,6 +39,7 @@ namespace EnterpriseApplications.Tests.Zenrilin
             var usuario = admin.GetUsersRol("ZEN_", true).Single(u => u.Id == creado.Data);
             Assert.Equal("marta", usuario.Username);
             Assert.Equal(new[] { "ZEN_VENTAS" }, usuario.Roles);
+            Assert.Empty(admin.GetUsersRol("ZEN_", false).Single(u => u.Id == creado.Data).Roles);
             Assert.True(admin.EnableUser("marta", false));
             Assert.False(admin.GetUser("marta").Enabled);
             Assert.True(admin.DeleteRole("ZEN_VENTAS"));

@@ -6,6 +6,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -173,6 +174,17 @@ namespace FastReport
                 && fila.Table.Columns.Contains(expresion.Substring(punto + 1)))
                 return Convert.ToString(fila[expresion.Substring(punto + 1)]);
             return null;
+        }
+
+        /// <summary>The value of an expression; here only a literal: a quoted text, a whole or decimal number, true or false.</summary>
+        public object Calc(string expression)
+        {
+            string e = expression.Trim();
+            if (e.Length > 1 && e.StartsWith("\"") && e.EndsWith("\"")) return e.Substring(1, e.Length - 2);
+            if (int.TryParse(e, NumberStyles.Integer, CultureInfo.InvariantCulture, out int entero)) return entero;
+            if (decimal.TryParse(e, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal numero)) return numero;
+            if (bool.TryParse(e, out bool logico)) return logico;
+            throw new NotSupportedException("El sustituto de FastReport solo calcula literales: " + expression);
         }
 
         /// <summary>Text lines of the prepared report.</summary>

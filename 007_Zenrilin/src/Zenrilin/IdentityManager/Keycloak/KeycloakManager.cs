@@ -61,9 +61,11 @@ namespace Zenrilin.IdentityManager.Keycloak
 
         public List<UserRepresentation> GetUsersRol(string role, bool includeRoles)
         {
+            // The roles are read whenever a role filters the users; they are dropped afterwards when not asked for.
             return GetUsersRol()
-                .Select(u => GetUserWithRoles(u, includeRoles))
-                .Where(t => role == null || t.Roles.Any(r => r.StartsWith(role, System.StringComparison.CurrentCultureIgnoreCase))).ToList();
+                .Select(u => GetUserWithRoles(u, includeRoles || role != null))
+                .Where(t => role == null || t.Roles.Any(r => r.StartsWith(role, System.StringComparison.CurrentCultureIgnoreCase)))
+                .Select(t => includeRoles ? t : GetUserWithRoles(t, false)).ToList();
         }
 
         private UserRepresentation GetUserWithRoles(UserRepresentation userRepresentation, bool includeRoles)
