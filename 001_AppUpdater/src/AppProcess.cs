@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace AppUpdater
@@ -45,7 +46,7 @@ namespace AppUpdater
                 {
                     if (args.Length > 0)
                     {
-                        pathAgrs = string.Join(" ", args);
+                        pathAgrs = string.Join(" ", args.Select(a => a.Contains(" ") ? "\"" + a + "\"" : a));
                     }
 
                     string executableName = ParseExecutableName();

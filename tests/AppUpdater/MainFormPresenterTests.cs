@@ -102,6 +102,9 @@ namespace EnterpriseApplications.Tests.AppUpdater
 
             Assert.Equal(new[] { "Demo.exe /ZeusApp a" }, proceso.Iniciados);
             Assert.True(vista.Cerrada);
+
+            new AppProcess(proceso).Start(new[] { "a", "mi archivo.txt" });
+            Assert.Equal("Demo.exe /ZeusApp a \"mi archivo.txt\"", proceso.Iniciados.Last());
         }
 
         [Theory]
