@@ -129,6 +129,10 @@ namespace AppUpdater
 
         private void UpdateFilesWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MenssageboxError(e.Error.Message);
+            }
             Close();
         }
 
