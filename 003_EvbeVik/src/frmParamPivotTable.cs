@@ -1100,9 +1100,11 @@ namespace EvbeVik
                 int loopTo2 = LstColumnas.Items.Count - 1;
                 for (i = 0; i <= loopTo2; i++)
                     NewLateBinding.LateSetComplex(pt.PivotFields(LstColumnas.Items[i].Text), null, "Orientation", new object[] { Microsoft.Office.Interop.Excel.XlPivotFieldOrientation.xlColumnField }, null, null, false, true);
-                // Alerts are turned off only while row and value fields are placed. The reset at
-                // line 1002 runs only if no exception occurs before it.
+                // Alerts are turned off only while row and value fields are placed. The reset in
+                // the finally block runs even if placing a field throws.
                 excel.Application.DisplayAlerts = false;
+                try
+                {
                 int loopTo3 = LstFilas.Items.Count - 1;
 
                 for (i = 0; i <= loopTo3; i++)
@@ -1110,7 +1112,11 @@ namespace EvbeVik
                 int loopTo4 = LstDatos.Items.Count - 1;
                 for (i = 0; i <= loopTo4; i++)
                     NewLateBinding.LateSetComplex(pt.PivotFields(LstDatos.Items[i].Text), null, "Orientation", new object[] { Microsoft.Office.Interop.Excel.XlPivotFieldOrientation.xlDataField }, null, null, false, true);
-                excel.Application.DisplayAlerts = true;
+                }
+                finally
+                {
+                    excel.Application.DisplayAlerts = true;
+                }
                 pt = null;
                 // DataPivotField applies only when there are value fields. With none, this throws
                 // and the error is ignored, so a table without values still finishes.
