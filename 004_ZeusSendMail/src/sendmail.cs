@@ -274,6 +274,8 @@ namespace ZeusSendMail
             bool RetornarmnzSendEmailSMTP;
 
             RetornarmnzSendEmailSMTP = false;
+            sMessageError = "";
+            sMessageStackTrace = "";
             System.Net.Mail.SmtpClient smtpMail = new System.Net.Mail.SmtpClient();
             // The completion handler is attached only in async mode. A synchronous Send raises no
             // SendCompleted, and the message is disposed inline instead.
@@ -348,8 +350,8 @@ namespace ZeusSendMail
             }
             catch (Exception ex)
             {
-                // The error state is only ever overwritten, never cleared, so ExistsError stays
-                // true on later successful sends once any send has failed.
+                // The error state is cleared at the start of each send, so ExistsError reflects
+                // only the latest send.
                 this.sMessageError = ex.Message;
                 this.sMessageStackTrace = ex.StackTrace;
                 // MsgBox shows modal UI. A caller running without a desktop should set PrintError

@@ -20,7 +20,11 @@ namespace EnterpriseApplications.Tests.ZeusSendMail
                     Server = "127.0.0.1", Port = sink.Puerto, PrintError = false
                 };
                 correo.Add_Attachment(adjunto, "factura.txt");
+                correo.Port = 1;
+                Assert.False(correo.SendEmail());
+                Assert.True(correo.ExistsError);
 
+                correo.Port = sink.Puerto;
                 Assert.True(correo.SendEmail());
                 Assert.False(correo.ExistsError);
                 var mensaje = Assert.Single(sink.Mensajes);
