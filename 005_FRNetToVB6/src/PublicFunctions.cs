@@ -128,6 +128,8 @@ namespace FRNetToVB6
             {
                 // Any failure while streaming, including one thrown after SendResultsStart, is
                 // also answered with an "Error" result set instead of being rethrown.
+                if (SqlContext.Pipe.IsSendingResults)
+                    SqlContext.Pipe.SendResultsEnd();
                 SendDataTableOverPipe(ex.Message.ToString(), "Error");
 
             }
@@ -179,6 +181,8 @@ namespace FRNetToVB6
             {
                 // A null ds also ends up here, because reading ds.Tables throws and the message is
                 // sent as an "Error" result set.
+                if (SqlContext.Pipe.IsSendingResults)
+                    SqlContext.Pipe.SendResultsEnd();
                 SendDataTableOverPipe(ex.Message.ToString(), "Error");
 
             }
