@@ -369,12 +369,12 @@ namespace zControls
 			string StrConn = AppDatabase.getConnection();
 			if (StrConn != null)
 			{
-				// Throws when the connection string has no ";Application Name=" tag, and the
-				// result is never used.
-				string cadena = StrConn.Substring(1, StrConn.IndexOf(";Application Name=") - 1);
-				// The new tag is appended to the whole previous string, so each call adds another
+				// Throws when the connection string has no ";Application Name=" tag; keeps the
+				// part before the tag.
+				string cadena = StrConn.Substring(0, StrConn.IndexOf(";Application Name="));
+				// The new tag replaces the previous one, so the string holds a single
 				// Application Name entry.
-				StrConn = StrConn + application_name;
+				StrConn = cadena + application_name;
 				AppDatabase.SaveConnection(StrConn);
 			}
 		}
