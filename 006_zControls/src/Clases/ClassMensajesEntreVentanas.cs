@@ -97,6 +97,8 @@ namespace zControls.Clases
                     desahabilitarRemitente();
                 }
 
+                this.esActiva = false;
+
                 if (verificarVentanaActiva)
                 {
 
