@@ -182,9 +182,11 @@ namespace zControls.Clases.GrupoZPropiedad
                 {
                     switch (this.tipoDatoSQL)
                     {
-                        // Integer types are parsed as int. A BigInt value beyond its range, such
-                        // as 3000000000, throws and yields null.
+                        // BigInt is parsed as long, the other integer types as int.
                         case SqlDbType.BigInt:
+                            // A null Value also throws on ToString and yields null.
+                            long longConvert = long.Parse(this.Value.ToString());
+                            return longConvert;
                         case SqlDbType.SmallInt:
                         case SqlDbType.TinyInt:
                             // A null Value also throws on ToString and yields null.
