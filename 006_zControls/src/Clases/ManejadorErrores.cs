@@ -37,8 +37,8 @@ namespace zControls.Clases
                 if (ex.GetType().Name.Equals("SqlException"))
                 {
                     SqlException sql_ex = (SqlException)ex;
-                    // A SqlException whose State is outside 1 to 6 is recorded but shows the user
-                    // nothing.
+                    // A SqlException whose State is outside 1 to 6 is recorded and shown to the user
+                    // as a plain error message.
                     switch (sql_ex.State)
                     {
                         // Mensaje informativo al usuario
@@ -70,6 +70,9 @@ namespace zControls.Clases
                             enviarCorreoErrores();
                             MessageBox.Show(ex.Message, Aplicacion.obtenerTraduccion("TituloError"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             MessageBox.Show(Aplicacion.obtenerTraduccion("MensajeErrorApp"), Aplicacion.obtenerTraduccion("TituloError"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            break;
+                        default:
+                            form.mostrarMensaje(ex.Message, false, "error", null);
                             break;
                     }
                 }
