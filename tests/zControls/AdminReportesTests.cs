@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using EnterpriseApplications.Tests.Support;
 using FastReport;
 using zcontrols::zControls;
 using zcontrols::zControls.Clases;
@@ -79,6 +80,27 @@ namespace EnterpriseApplications.Tests.ZControls
                     Directory.Delete(carpeta);
                 Sql("DELETE FROM zeusfw_reportes WHERE ds_codigo = @p0", codigo);
             }
+        }
+
+        [Fact]
+        public void CadaReporteConsultaConSuPropiaConexion()
+        {
+            string carpeta = Path.Combine(Path.GetTempPath(), "rpt" + Guid.NewGuid().ToString("N")), salida = Path.Combine(carpeta, "salida.txt");
+            Directory.CreateDirectory(carpeta);
+            File.WriteAllText(Path.Combine(carpeta, "conexion.frx"), "<Report><Dictionary><MsSqlDataConnection Name=\"Conexion\" ConnectionString=\"\">"
+                + "<TableDataSource Name=\"Datos\" SelectCommand=\"SELECT 'desde la base' AS ds_texto\"/></MsSqlDataConnection></Dictionary>"
+                + "<ReportPage Name=\"Page1\"><DataBand Name=\"Data1\" DataSource=\"Datos\"><TextObject Name=\"Text1\" Text=\"[Datos.ds_texto]\"/></DataBand></ReportPage></Report>");
+            ZReporte propio = new ZReporte(carpeta, "conexion.frx", "Propio", Conexion) { OcultarImpresionEnPantalla = true, ExportarArchivo = true, NombreArchivoExportar = salida };
+            // Un reporte creado después, con otra conexión, no cambia la del primero.
+            new ZReporte(carpeta, "conexion.frx", "Otro", "Data Source=127.0.0.1,1;Initial Catalog=enterprise;User ID=enterprise;Password=x;Connect Timeout=1");
+
+            using (Ui ui = new Ui())
+            {
+                propio.mostrarRpt();
+                Assert.Empty(ui.Mensajes);
+            }
+            Assert.Contains("desde la base", File.ReadAllText(salida));
+            Directory.Delete(carpeta, true);
         }
     }
 }

@@ -211,8 +211,8 @@ namespace zControls.Clases
                 try
                 {
                     // The handler is added to FastReport's global, static settings and is never
-                    // removed. Each report built this way adds one more subscriber, and every
-                    // subscriber sets the connection string in turn, so the last one added wins.
+                    // removed. Each report built this way adds one more subscriber, and each
+                    // subscriber only sets the connection string for its own report's connections.
                     FastReport.Utils.Config.ReportSettings.DatabaseLogin += new DatabaseLoginEventHandler(ReportSettings_DatabaseLogin);
 
                     frmRep = new FrmReportes();
@@ -643,6 +643,10 @@ namespace zControls.Clases
         {
             try
             {
+                DataConnectionBase conexion = sender as DataConnectionBase;
+                if (conexion != null && conexion.Report != rep)
+                    return;
+
                 e.ConnectionString = string.IsNullOrEmpty(conexionRpt) ? AppDatabase.getConnection() : conexionRpt;
             }
             catch (Exception ex)

@@ -21,6 +21,7 @@ namespace FastReport
     public class Base
     {
         public string Name { get; set; }
+        public Report Report { get; internal set; }
     }
 
     public class TextObject : Base
@@ -139,7 +140,7 @@ namespace FastReport
             foreach (Fuente f in fuentes.Where(f => !datos.ContainsKey(f.Name) && f.SelectCommand != ""))
             {
                 DatabaseLoginEventArgs e = new DatabaseLoginEventArgs(f.ConnectionString);
-                Config.ReportSettings.OnDatabaseLogin(this, e);
+                Config.ReportSettings.OnDatabaseLogin(new DataConnectionBase { Name = f.Name, Report = this }, e);
                 DataTable tabla = new DataTable(f.Name);
                 using (SqlConnection cn = new SqlConnection(e.ConnectionString))
                     new SqlDataAdapter(f.SelectCommand, cn).Fill(tabla);
