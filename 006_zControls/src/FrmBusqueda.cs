@@ -116,10 +116,10 @@ namespace zControls
             oBuscar.top = zNumericUpDown1.Value;
             oBuscar.Busqueda = mBuscador;
             oBuscar.Parametro1 = zList1.obtenerValorItem(zList1.SelectedItem, zList1.SelectedIndex);
-            // SelectedValue is read even when the extra conditions are hidden, so comboBox3 and
-            // comboBox4 must have a selection or this throws outside any try block.
-            oBuscar.Parametro2 = comboBox3.SelectedValue.ToString();
-            oBuscar.Parametro3 = comboBox4.SelectedValue.ToString();
+            // SelectedValue is read even when the extra conditions are hidden; a combo with no
+            // selection sends an empty value.
+            oBuscar.Parametro2 = Convert.ToString(comboBox3.SelectedValue);
+            oBuscar.Parametro3 = Convert.ToString(comboBox4.SelectedValue);
             // The joiners are sent as their displayed text, not as a value member.
             oBuscar.Operador1 = comboBox2.Text;
             oBuscar.Operador2 = comboBox5.Text;
@@ -159,6 +159,9 @@ namespace zControls
         }
         private void dataGridView1_DoubleClick(object sender, EventArgs e)
         {
+            MouseEventArgs raton = e as MouseEventArgs;
+            if (raton != null && dataGridView1.HitTest(raton.X, raton.Y).Type != DataGridViewHitTestType.Cell)
+                return;
             // Cleared before the row check, so a double-click with no current row still leaves
             // valores empty.
             valores.Clear();

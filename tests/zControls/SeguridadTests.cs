@@ -232,7 +232,11 @@ namespace EnterpriseApplications.Tests.ZControls
                 DataGridView grilla = Campo<DataGridView>(f, "dataGridView1");
                 Assert.Equal(1, grilla.Rows.Count);
                 grilla.CurrentCell = grilla.Rows[0].Cells[1];
-                typeof(FrmBusqueda).GetMethod("dataGridView1_DoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { grilla, EventArgs.Empty });
+                MethodInfo dobleClic = typeof(FrmBusqueda).GetMethod("dataGridView1_DoubleClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                // Un doble clic en el encabezado (ordenar o ajustar la columna) no elige la fila.
+                dobleClic.Invoke(f, new object[] { grilla, new MouseEventArgs(MouseButtons.Left, 2, grilla.GetCellDisplayRectangle(1, -1, false).X + 5, 5, 0) });
+                Assert.Null(f.varAuxiliar);
+                dobleClic.Invoke(f, new object[] { grilla, EventArgs.Empty });
                 Assert.Equal("T7_USR", f.varAuxiliar);
                 Assert.Equal("t7_usr", f.valores["Login"]);
             }
