@@ -692,18 +692,18 @@ namespace zControls
 
         /// <summary>
         /// Positions are 1-based as configured: tabla 2, columna 3, fila 4 reads
-        /// Tables[1].Rows[3][2]. A non-numeric tabla is replaced by 1 here, so the name-lookup
-        /// branches further down are reached only through the fallback catch. Any failure in the
+        /// Tables[1].Rows[3][2]. A non-numeric tabla is looked up by table name in the branches
+        /// further down. Any failure in the
         /// lookup returns null, and callers treat null as "no value".
         /// </summary>
         private object getValor(object tabla, object columna, int fila)
         {
             int num;
-            tabla = int.TryParse(tabla.ToString(), out num) ? tabla : 1;
+            bool tablaNumerica = int.TryParse(tabla.ToString(), out num);
             // A table position beyond the number of result sets returns null, so descargar resets
             // the control instead of throwing. For example, asking for table 3 when the procedure
             // returned 2 tables gives null.
-            if (dataSet.Tables.Count < int.Parse(tabla.ToString()))
+            if (tablaNumerica && dataSet.Tables.Count < num)
                 return null;
             try
             {
@@ -729,8 +729,7 @@ namespace zControls
                             // value, so the receiving control gets a column.
                             if (fila > 0)
                             {
-                                fila = fila - 1;
-                                respuesta = dataSet.Tables[num0].Rows[fila][num1];
+                                respuesta = dataSet.Tables[num0].Rows[fila - 1][num1];
                             }
                             else
                             {
@@ -747,8 +746,7 @@ namespace zControls
                         columnaString = columna.ToString();
                         if (fila > 0)
                         {
-                            fila = fila - 1;
-                            respuesta = dataSet.Tables[num0].Rows[fila][columnaString];
+                            respuesta = dataSet.Tables[num0].Rows[fila - 1][columnaString];
                         }
                         else
                         {
@@ -768,8 +766,7 @@ namespace zControls
                             num1 = num1 - 1;
                             if (fila > 0)
                             {
-                                fila = fila - 1;
-                                respuesta = dataSet.Tables[tablaString].Rows[fila][num1];
+                                respuesta = dataSet.Tables[tablaString].Rows[fila - 1][num1];
                             }
                             else
                             {
@@ -788,8 +785,7 @@ namespace zControls
                         columnaString = columna.ToString();
                         if (fila > 0)
                         {
-                            fila = fila - 1;
-                            respuesta = dataSet.Tables[tablaString].Rows[fila][columnaString];
+                            respuesta = dataSet.Tables[tablaString].Rows[fila - 1][columnaString];
                         }
                         else
                         {
