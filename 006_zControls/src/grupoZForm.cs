@@ -99,8 +99,7 @@ namespace zControls
 
                                 if (fila > 0)
                                 {
-                                    fila = fila - 1;
-                                    valor = dataSet.Tables[tabl].Rows[fila][col];
+                                    valor = dataSet.Tables[tabl].Rows[fila - 1][col];
                                 }
                                 else
                                     valor = dataSet.Tables[tabl].Columns[col];
@@ -117,8 +116,7 @@ namespace zControls
                             columName = columna.ToString();
                             if (fila > 0)
                             {
-                                fila = fila - 1;
-                                valor = dataSet.Tables[tabl].Rows[fila][columName];
+                                valor = dataSet.Tables[tabl].Rows[fila - 1][columName];
                             }
                             else
                                 valor = dataSet.Tables[tabl].Columns[columName];
@@ -138,8 +136,7 @@ namespace zControls
 
                                 if (fila > 0)
                                 {
-                                    fila = fila - 1;
-                                    valor = dataSet.Tables[tablName].Rows[fila][col];
+                                    valor = dataSet.Tables[tablName].Rows[fila - 1][col];
                                 }
                                 else
                                     valor = dataSet.Tables[tablName].Columns[col];
@@ -153,8 +150,7 @@ namespace zControls
                             columName = columna.ToString();
                             if (fila > 0)
                             {
-                                fila = fila - 1;
-                                valor = dataSet.Tables[tablName].Rows[fila][columName];
+                                valor = dataSet.Tables[tablName].Rows[fila - 1][columName];
                             }
                             else
                                 valor = dataSet.Tables[tablName].Columns[columName];
