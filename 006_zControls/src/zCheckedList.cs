@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Security;
 
 using zControls.Clases.GruposZControls;
 
@@ -293,8 +294,8 @@ namespace zControls
                     else
                         XML += "0";
                     XML += "</Checked>";
-                    XML += "<Valor>" + this.obtenerValorItem(this.Items[i], i) + "</Valor>";
-                    XML += "<ColumnaValor>" + ((DataRowView)this.Items[i])[this.ValueMember].ToString() + "</ColumnaValor>";
+                    XML += "<Valor>" + SecurityElement.Escape(this.obtenerValorItem(this.Items[i], i)) + "</Valor>";
+                    XML += "<ColumnaValor>" + SecurityElement.Escape(((DataRowView)this.Items[i])[this.ValueMember].ToString()) + "</ColumnaValor>";
                     XML += "</row>";
                 }
                 XML += "</rows>";
@@ -347,13 +348,14 @@ namespace zControls
         #region Traduccion
 
         /// <summary>
-        /// Items that parse as numbers or are empty are skipped. When a translation is empty, Text
+        /// Items that parse as numbers or are empty are skipped. When a translation is empty, the item
         /// is left unchanged.
         /// </summary>
         public void ejecutarTraduccion()
         {
-            foreach (string valor in Items)
+            for (int i = 0; i < Items.Count; i++)
             {
+                string valor = this.GetItemText(Items[i]);
                 if (!string.IsNullOrEmpty(valor))//Se ignoran mensajes de error generados por los valores nulos del combo
                 {
                     decimal valorNumero;
@@ -365,8 +367,8 @@ namespace zControls
                     if (!decimal.TryParse(valor, out valorNumero))
                     {
                         string txt = Aplicacion.obtenerTraduccion(valor);
-                        if (!string.IsNullOrEmpty(txt))
-                            this.Text = txt;
+                        if (!string.IsNullOrEmpty(txt) && this.DataSource == null)
+                            Items[i] = txt;
                     }
                 }
             }
