@@ -264,7 +264,7 @@ namespace zControls
                         // An index outside the list clears the text instead of throwing; e.g.
                         // valor 0 becomes -1 and gives an empty Text.
                         if (index >= 0 && Items.Count > index)
-                            this.Text = Items[index].ToString();
+                            this.SelectedIndex = index;
                         else
                             this.Text = "";
                     }
@@ -392,16 +392,15 @@ namespace zControls
         public void ejecutarTraduccion()
         {
             decimal val;
-            // Walks Items as strings, so this only works for lists filled with strings and not
-            // with DataRowView items. Each item that translates overwrites Text, so the last one
-            // wins.
-            foreach (string item in Items)
+            // Each item is read through its display text; a list bound to a table keeps its items.
+            for (int i = 0; i < Items.Count; i++)
             {
+                string item = GetItemText(Items[i]);
                 if (!string.IsNullOrEmpty(item) && !decimal.TryParse(item, out val))
                 {
                     string traduccion = Aplicacion.obtenerTraduccion(item);
-                    if (!string.IsNullOrEmpty(traduccion))
-                        Text = traduccion;
+                    if (!string.IsNullOrEmpty(traduccion) && DataSource == null)
+                        Items[i] = traduccion;
                 }
             }
         }
