@@ -77,10 +77,11 @@ namespace zControls.zForms.AdmonDelSistema
                 zText2.Text = openFileDialog1.FileName;
             }
             // Reloads only when the path differs, ignoring case, from the one captured on entering
-            // the box. This runs even if the dialog was cancelled.
+            // the box or last loaded here. This runs even if the dialog was cancelled.
             if (!var_rpt.ToUpper().Equals(zText2.Text.ToUpper()))
             {
                 CargarParametrosRpt();
+                var_rpt = zText2.Text;
             }
         }
 
@@ -89,6 +90,7 @@ namespace zControls.zForms.AdmonDelSistema
             if (!var_rpt.ToUpper().Equals(zText2.Text.ToUpper()))
             {
                 CargarParametrosRpt();
+                var_rpt = zText2.Text;
             }
         }
 
