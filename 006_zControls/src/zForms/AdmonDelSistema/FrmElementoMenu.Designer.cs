@@ -343,7 +343,7 @@ namespace zControls.zForms.AdmonDelSistema {
             this.zBuscador1.SpAlterno_EjecutarBusqueda = "";
             this.zBuscador1.TabIndex = 1;
             this.zBuscador1.TieneValidacion = true;
-            this.zBuscador1.TipoDatoSQL = System.Data.SqlDbType.Decimal;
+            this.zBuscador1.TipoDatoSQL = System.Data.SqlDbType.VarChar;
             this.zBuscador1.Tipovalidacion = zControls.tipo.CrearExpRegular;
             this.zBuscador1.ValidacionInmediata = true;
             // 
