@@ -402,12 +402,12 @@ namespace zControls
                     sXML += "<" + nombreColumna + ">";
 
                     //Se valida que la propiedad Value de la celda actual no sea nula
-                    if (Rows[indexRow].Cells[nombreColumna].Value != null)
+                    if (Rows[indexRow].Cells[columna.Index].Value != null)
                     {
                         //En la variable val_celda se obtiene el valor de la celda nos pasamos por acá para
                         //identificar el formato de la columna y utilizando el string.Format aplicarlo al 
                         //valor que se envie por medio del XML.
-                        String val_celda = Rows[indexRow].Cells[nombreColumna].Value.ToString();
+                        String val_celda = Rows[indexRow].Cells[columna.Index].Value.ToString();
                         //Se pasa por el for each para obtener la información que se insertará en el XML
                         foreach (FormatosColumnasZGrid ltnd in ListaFormatosColumnas)
                         {
@@ -425,22 +425,22 @@ namespace zControls
                                     case TipoDatoColumna.Fecha:
                                         // Example: with format "N2" a decimal 1234.5 is sent as
                                         // "1,234.50", following the culture in effect.
-                                        val_celda_aux = string.Format("{0:" + ltnd.Formato + "}", Convert.ToDateTime(Rows[indexRow].Cells[nombreColumna].Value));
+                                        val_celda_aux = string.Format("{0:" + ltnd.Formato + "}", Convert.ToDateTime(Rows[indexRow].Cells[columna.Index].Value));
                                         break;
                                     //La celda es numerica, por lo cual utilizamos el metodo convert para
                                     //la celda con base a tipo de dato de la columna.
                                     case TipoDatoColumna.Numerico:
-                                        val_celda_aux = string.Format("{0:" + ltnd.Formato + "}", Convert.ToDecimal(Rows[indexRow].Cells[nombreColumna].Value));
+                                        val_celda_aux = string.Format("{0:" + ltnd.Formato + "}", Convert.ToDecimal(Rows[indexRow].Cells[columna.Index].Value));
                                         break;
                                     //La celda es Texto so colocamos en val_celda_aux el valor de la celda
                                     //para hacerle formateo.
                                     case TipoDatoColumna.Texto:
-                                        val_celda_aux = string.Format("{0:" + ltnd.Formato + "}", Rows[indexRow].Cells[nombreColumna].Value.ToString());
+                                        val_celda_aux = string.Format("{0:" + ltnd.Formato + "}", Rows[indexRow].Cells[columna.Index].Value.ToString());
                                         break;
                                     //Notese que en cada caso el val_celda_aux cambia involucionando en el caso default
                                     //para evitar errores en el formateo
                                     default:
-                                        val_celda_aux = string.Format("{0:" + ltnd.Formato + "}", Rows[indexRow].Cells[nombreColumna].Value.ToString());
+                                        val_celda_aux = string.Format("{0:" + ltnd.Formato + "}", Rows[indexRow].Cells[columna.Index].Value.ToString());
                                         break;
                                 }
                                 //Se iguala lo obtenido en val_celda_aux a val_celda para realizar la inserción
@@ -513,7 +513,7 @@ namespace zControls
                 }
 
                 //Se recorren todas las lineas del grid
-                for (int indexRow = 0; indexRow < RowCount; indexRow++)
+                for (int indexRow = 0; indexRow < RowCount && !Rows[indexRow].IsNewRow; indexRow++)
                 {
                     if (enviarLineasSeleccionadas)
                     {

@@ -62,6 +62,8 @@ namespace EnterpriseApplications.Tests.ZControls
                 zGrid grilla = forma.zGrid1;
                 Assert.True(forma.procesar("ventas", false, "S"));
                 Assert.Equal(3, grilla.Rows.Count - (grilla.AllowUserToAddRows ? 1 : 0));
+                grilla.AllowUserToAddRows = true;
+                Assert.Equal(3, grilla.GridToXML().Split(new[] { "<row>" }, StringSplitOptions.None).Length - 1);
                 Assert.Equal("05/03/2024", grilla.Rows[0].Cells["dt_fecha"].FormattedValue);
                 Assert.Equal(1234.5m.ToString("N2"), grilla.Rows[0].Cells["am_total"].FormattedValue);
 
