@@ -161,6 +161,8 @@ namespace zControls
             }
             else if (key.StartsWith("Shift", StringComparison.Ordinal))
             {
+                try
+                {
                 switch (ltr)
                 {
                     case "A":
@@ -241,6 +243,11 @@ namespace zControls
                     case "Z":
                         this.ShortcutKeys = Keys.Z | Keys.Shift;
                         break;
+                }
+                }
+                catch (InvalidEnumArgumentException)
+                {
+                    // Shift with a letter alone is not accepted as a menu shortcut; the existing shortcut stays.
                 }
             }
             else
