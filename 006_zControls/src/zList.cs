@@ -472,17 +472,18 @@ namespace zControls
         public void ejecutarTraduccion()
         {
             decimal tempDecimal;
-            // Each item is cast to string by the foreach.
-            foreach (string item in this.Items)
+            // Each item is read through its display text.
+            for (int i = 0; i < this.Items.Count; i++)
             {
+                string item = this.GetItemText(this.Items[i]);
                 // Empty and numeric entries are skipped so that codes and amounts are not sent for
                 // translation.
                 if (!string.IsNullOrEmpty(item) && !decimal.TryParse(item, out tempDecimal))
                 {
                     string traduccion = Aplicacion.obtenerTraduccion(item);
                     // An empty translation keeps the current text.
-                    if (!string.IsNullOrEmpty(traduccion))
-                        this.Text = traduccion;
+                    if (!string.IsNullOrEmpty(traduccion) && this.DataSource == null)
+                        this.Items[i] = traduccion;
                 }
             }
         }
