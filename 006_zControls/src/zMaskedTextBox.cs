@@ -172,15 +172,23 @@ namespace zControls
                         // "@Id".
                         this.parametroSQL.ParameterName = "@" + item.ParametroSP;
 
-                        // Only the exact empty string counts as no value, and then null is
-                        // returned rather than an empty-string parameter.
-                        if (this.Text == "")
+                        // Empty text, or a mask with no position filled, counts as no value, and
+                        // then null is returned rather than an empty-string parameter.
+                        if (this.sinValor())
                         {
                             return null;
                         }
 
-                        // The value is always the text string, whatever TipoDatoSQL is.
-                        this.parametroSQL.Value = this.Text;
+                        // Decimal and DateTime values are sent as typed values read in the same
+                        // culture used by the validation; other types send the text string.
+                        decimal valorNumeric;
+                        DateTime valorDateTime;
+                        if (this.tipoDatoSQL == SqlDbType.Decimal && decimal.TryParse(this.Text, out valorNumeric))
+                            this.parametroSQL.Value = valorNumeric;
+                        else if (this.tipoDatoSQL == SqlDbType.DateTime && DateTime.TryParse(this.Text, out valorDateTime))
+                            this.parametroSQL.Value = valorDateTime;
+                        else
+                            this.parametroSQL.Value = this.Text;
                         return parametroSQL;
                     }
                 }
@@ -232,7 +240,7 @@ namespace zControls
             // Types with no case here leave correcto true, so their text always passes.
             switch (this.tipoDatoSQL.ToString())
             {
-                case "Numeric":
+                case "Decimal":
                     decimal valorNumeric;
                     // TryParse without a format provider uses the current culture, so whether
                     // "1,5" or "1.5" parses depends on the machine settings.
@@ -261,6 +269,10 @@ namespace zControls
                     break;
             }
 
+            // An optional field with no value is accepted.
+            if (!correcto && this.opcional && this.sinValor())
+                correcto = true;
+
             if (!correcto)
             {
                 // The Contains check keeps at most one entry per control Name, so the single
@@ -282,6 +294,14 @@ namespace zControls
             formulario.getErroresSQL(this.nombreCampo);
 
             return correcto;
+        }
+
+        /// <summary>
+        /// Indica si el control no tiene ningun valor ingresado.
+        /// </summary>
+        private bool sinValor()
+        {
+            return this.Text == "" || (this.MaskedTextProvider != null && this.MaskedTextProvider.AssignedEditPositionCount == 0);
         }
         #endregion
 

@@ -30,7 +30,8 @@ namespace EnterpriseApplications.Tests.ZControls
                       ds_telefono varchar DEFAULT NULL, am_valor numeric DEFAULT NULL, in_cantidad integer DEFAULT NULL,
                       img_foto bytea DEFAULT NULL)
                   RETURNS TABLE (ds_nota text, ds_telefono varchar, am_valor numeric, in_cantidad integer, img_foto bytea)
-                  LANGUAGE sql AS $$ SELECT $2 || ' (guardada)', $3, $4 * 2, $5 + 1, $6 $$;");
+                  LANGUAGE sql AS $$ SELECT $2 || ' (guardada)' || CASE WHEN $3 IS NULL AND $4 IS NULL THEN ' sin teléfono ni valor' ELSE '' END,
+                      $3, $4 * 2, $5 + 1, $6 $$;");
         }
 
         private class FormaFicha : zForm
@@ -80,6 +81,21 @@ namespace EnterpriseApplications.Tests.ZControls
                 Assert.Equal(2469m.ToString("n2"), forma.zTextNumeric1.Text);
                 Assert.Equal(5, forma.zNumericUpDown1.Value);
                 Assert.Equal(new Size(8, 6), forma.zPictureBoxWebCam1.Image_Capture().Size);
+            }
+        }
+
+        [Fact]
+        public void Campos_VaciosNoSeEnvian()
+        {
+            using (FormaFicha forma = Mostrar(new FormaFicha()))
+            {
+                forma.zRichTextBox1.Text = "Cliente nuevo";
+                forma.zTextNumeric1.Text = "1234.5";
+                forma.zTextNumeric1.Text = "";
+
+                Assert.True(forma.procesar("ficha", false, "U"));
+
+                Assert.Equal("Cliente nuevo (guardada) sin teléfono ni valor", forma.zRichTextBox1.Text);
             }
         }
 
