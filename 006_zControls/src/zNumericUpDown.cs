@@ -112,7 +112,6 @@ namespace zControls
             decimal tempDecimal;
             DateTime tempFecha;
             byte tempStreamBytes;
-            bool tempBit;
 
             switch (tipoDatoSQL.ToString()) {
                 case "Numeric":
@@ -128,7 +127,7 @@ namespace zControls
                     resultado = Decimal.TryParse(Value.ToString(), out tempDecimal);
                     break;
                 case "Bit":
-                    resultado = Boolean.TryParse(Text, out tempBit);
+                    resultado = Decimal.TryParse(Value.ToString(), out tempDecimal);
                     break;
                 case "Varchar":
                     break;
