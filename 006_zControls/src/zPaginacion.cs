@@ -160,7 +160,7 @@ namespace zControls
 
         private void zbAdelante1_Click(object sender, EventArgs e)
         {
-            int nuevaPagina = Convert.ToInt32(zTxtPag.Text) + 1;
+            int nuevaPagina = (String.IsNullOrEmpty(zTxtPag.Text) ? 0 : Convert.ToInt32(zTxtPag.Text)) + 1;
             // The next page is capped at the total. On page 5 of 5, the next page stays 5 and the
             // page is fetched again.
             zTxtPag.Text = (nuevaPagina > Convert.ToInt32(zlblTotalPag.Text) ? zlblTotalPag.Text : nuevaPagina.ToString());
@@ -169,7 +169,7 @@ namespace zControls
 
         private void zbAtras1_Click(object sender, EventArgs e)
         {
-            int nuevaPagina = Convert.ToInt32(zTxtPag.Text) - 1;
+            int nuevaPagina = (String.IsNullOrEmpty(zTxtPag.Text) ? 0 : Convert.ToInt32(zTxtPag.Text)) - 1;
             // The previous page never goes below 1.
             zTxtPag.Text = (nuevaPagina < 1 ? "1" : nuevaPagina.ToString());
             paginar();
