@@ -224,12 +224,15 @@ namespace zControls
         //Obtenemos la imagen que hemos capturado
         private void WebCamCapture_ImageCaptured(object source, WebcamEventArgs e)
         {
-            // Each delivered frame replaces the image shown; the previous Image is not disposed
+            // Each delivered frame replaces the image shown; the previous Image is disposed
             // here.
             this.formulario = Aplicacion.BuscarContenedorPrincipal(this);
             try
             {
+                Image anterior = zPictureImgen.Image;
                 zPictureImgen.Image = e.WebCamImage;                 
+                if (anterior != null && !object.ReferenceEquals(anterior, e.WebCamImage))
+                    anterior.Dispose();
             }
             catch (Exception ex)
             {
