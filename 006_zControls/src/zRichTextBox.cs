@@ -256,7 +256,7 @@ namespace zControls
 
                 //% Válida formato ("aaaa/mm/dd")
                 case "Fecha":
-                    exp = new Regex(@"(1|2)([0-9][0-9][0-9])/(0[1-9]|[1-2][0-9]|3[0-1])/(0[1-9]|1[0-2])$");
+                    exp = new Regex(@"^(1|2)([0-9][0-9][0-9])/(0[1-9]|1[0-2])/(0[1-9]|[1-2][0-9]|3[0-1])$");
                     break;
 
                 //% Válida solo valores numéricos
@@ -272,7 +272,7 @@ namespace zControls
 
                 //% Válida Formato Url
                 case "Url":
-                    exp = new Regex(@"^(ht|f)tp(s?)://[0-9a-zA-Z]([-.w]*[0-9a-zA-Z])*(:(0-9)*)*(/?)( [a-zA-Z0-9-.?,'/\+&amp;%$#_]*)?$");
+                    exp = new Regex(@"^(ht|f)tp(s?)://[0-9a-zA-Z]([-.w]*[0-9a-zA-Z])*(:[0-9]*)*(/?)([a-zA-Z0-9-.?,'/\+&amp;%$#_]*)?$");
                     break;
 
 
@@ -353,9 +353,16 @@ namespace zControls
 
             bool exito = true;
             decimal d; DateTime x; Byte b; bool bo;
+            // An empty text is not sent, so it is valid for every type.
+            if (this.Text != "")
             switch (this.tipoDatoSQL.ToString())
             {
-                case "Numeric":
+                case "Decimal":
+                case "Int":
+                case "SmallInt":
+                case "TinyInt":
+                case "Float":
+                case "Real":
                     exito = decimal.TryParse(this.Text, out d);
                     break;
                 case "DateTime":
