@@ -282,9 +282,8 @@ namespace zControls
                     break;
 
                 case "Fecha":
-                    // This pattern has no leading anchor, so it matches any text that ends in a
-                    // year/day/month shape such as "abc2024/31/12".
-                    expr = new System.Text.RegularExpressions.Regex(@"(1|2)([0-9][0-9][0-9])/(0[1-9]|[1-2][0-9]|3[0-1])/(0[1-9]|1[0-2])$");
+                    // The whole text must have a year/day/month shape such as "2024/31/12".
+                    expr = new System.Text.RegularExpressions.Regex(@"^(1|2)([0-9][0-9][0-9])/(0[1-9]|[1-2][0-9]|3[0-1])/(0[1-9]|1[0-2])$");
                     break;
 
                 case "Numerico":
@@ -296,7 +295,7 @@ namespace zControls
                     break;
 
                 case "Url":
-                    expr = new System.Text.RegularExpressions.Regex(@"^(https?:\/\/)?([\da-z\.-]+)\.([a-z\.]{2,6})([\/\w \.-]*)*\/?$", RegexOptions.IgnoreCase);
+                    expr = new System.Text.RegularExpressions.Regex(@"^(https?:\/\/)?([\da-z\.-]+)\.([a-z\.]{2,6})([\/\w \.-]*)\/?$", RegexOptions.IgnoreCase);
                     break;
 
                 // An empty custom expression means no restriction, so the text passes without
@@ -334,7 +333,8 @@ namespace zControls
             this.formulario = Aplicacion.BuscarContenedorPrincipal(this);
             bool valido = true;
             // Only Int, DateTime, Image, Money and Bit are checked; every other SQL type is
-            // treated as valid.
+            // treated as valid. An empty text is not sent, so it is treated as valid too.
+            if (!string.IsNullOrEmpty(this.Text))
             switch (this.tipoDatoSQL)
             {
                 // Int is parsed as decimal, so "3.5" counts as valid here even though it is not an
