@@ -106,8 +106,8 @@ namespace zControls
             {
                 // Setting Text stores the rounded number in Valor and shows the formatted form;
                 // for example "1234.5" with "{0:n2}" shows "1,234.50".
-                Valor = ResultadoNumeric(value).ToString();
-                base.Text = TextoFormateado(value);
+                Valor = string.IsNullOrEmpty(value) ? "" : ResultadoNumeric(value).ToString();
+                base.Text = string.IsNullOrEmpty(value) ? "" : TextoFormateado(value);
             }
         }
         #endregion
@@ -208,10 +208,10 @@ namespace zControls
         /// <param name="e"></param>
         private void zTextNumeric_Leave(object sender, System.EventArgs e)
         {
-            // On leaving, text that does not parse becomes 0, so invalid input is stored and shown
-            // as zero.
-            Valor = ResultadoNumeric(base.Text).ToString();
-            base.Text = TextoFormateado(Valor);
+            // On leaving, non-empty text that does not parse becomes 0, so invalid input is stored
+            // and shown as zero.
+            Valor = base.Text == "" ? "" : ResultadoNumeric(base.Text).ToString();
+            base.Text = Valor == "" ? "" : TextoFormateado(Valor);
         }
 
         /// <summary>
