@@ -63,6 +63,13 @@ namespace zControls
             this.ResumeLayout(false);
         }
 
+        private static object obtenerValorColumna(DataRow fila, string columna)
+        {
+            int numero;
+            if (!fila.Table.Columns.Contains(columna) && int.TryParse(columna, out numero)) return fila[numero - 1];
+            return fila[columna];
+        }
+
         #endregion
 
         #region Propiedades Publicas
@@ -163,16 +170,16 @@ namespace zControls
 
                 for (int i = 0; i < datosDataTable.Rows.Count; i++)
                 {
-                    // The DataRow string indexer looks columns up by name, so a setting such as
-                    // "1" must match a column of that name.
-                    int IdNodo = Convert.ToInt32(datosDataTable.Rows[i][this.columnaIDNodos]);
-                    int IdNodoPadre = Convert.ToInt32(datosDataTable.Rows[i][this.columnaIDNodosPadres]);
-                    string Nombre = datosDataTable.Rows[i][this.columnaVisual].ToString();
+                    // A setting is looked up by column name first; if no column has that name and
+                    // it is a number, it is taken as the 1-based column position.
+                    int IdNodo = Convert.ToInt32(obtenerValorColumna(datosDataTable.Rows[i], this.columnaIDNodos));
+                    int IdNodoPadre = Convert.ToInt32(obtenerValorColumna(datosDataTable.Rows[i], this.columnaIDNodosPadres));
+                    string Nombre = obtenerValorColumna(datosDataTable.Rows[i], this.columnaVisual).ToString();
                     // A null or empty tooltip column setting means there is no tooltip column;
                     // every tooltip is then empty.
-                    string Tooltip = (string.IsNullOrEmpty(this.columnaTooltips)) ? string.Empty : datosDataTable.Rows[i][this.columnaTooltips].ToString();
-                    bool Seleccionado = Convert.ToBoolean(datosDataTable.Rows[i][this.columnaSeleccion]);
-                    bool EsNodoRaiz = Convert.ToBoolean(datosDataTable.Rows[i][this.columnaNodoRaiz]);
+                    string Tooltip = (string.IsNullOrEmpty(this.columnaTooltips)) ? string.Empty : obtenerValorColumna(datosDataTable.Rows[i], this.columnaTooltips).ToString();
+                    bool Seleccionado = Convert.ToBoolean(obtenerValorColumna(datosDataTable.Rows[i], this.columnaSeleccion));
+                    bool EsNodoRaiz = Convert.ToBoolean(obtenerValorColumna(datosDataTable.Rows[i], this.columnaNodoRaiz));
                     if(EsNodoRaiz) this.existeNodoRaiz++;
                     
                     zNodo nuevoNodo = new zNodo(IdNodo, IdNodoPadre, Nombre, Tooltip, Seleccionado, EsNodoRaiz);

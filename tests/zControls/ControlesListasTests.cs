@@ -48,6 +48,13 @@ namespace EnterpriseApplications.Tests.ZControls
                 ColumnaTooltips = "ds_descripcion", ColumnaSeleccion = "bt_checked", ColumnaNodoRaiz = "bt_nodo_raiz", CheckBoxes = true
             };
 
+            // Las columnas también se dan por su posición, de 1 en adelante.
+            internal zTreeView zTreeView2 = new zTreeView
+            {
+                ColumnaIDNodos = "1", ColumnaIDNodosPadres = "2", ColumnaVisual = "3", ColumnaValor = "1",
+                ColumnaTooltips = "4", ColumnaSeleccion = "5", ColumnaNodoRaiz = "6"
+            };
+
             public FormaCatalogos()
             {
                 ListaGrupos.Add(new grupozForm { NombreGrupo = "catalogos", StoredProcedure = "test_ctl_catalogos" });
@@ -55,7 +62,8 @@ namespace EnterpriseApplications.Tests.ZControls
                 zComboBox1.ListaGruposZControls.Add(new GrupoZControl { NombreGrupo = "catalogos", Columna = "0" });
                 zCheckedList1.ListaGruposZControls.Add(new GrupoZControl { NombreGrupo = "catalogos", Columna = "0" });
                 zTreeView1.ListaGruposZControls.Add(new GrupoZControl { NombreGrupo = "catalogos", Tabla = "2", Columna = "0" });
-                Controls.AddRange(new Control[] { zList1, zComboBox1, zCheckedList1, zTreeView1 });
+                zTreeView2.ListaGruposZControls.Add(new GrupoZControl { NombreGrupo = "catalogos", Tabla = "2", Columna = "0" });
+                Controls.AddRange(new Control[] { zList1, zComboBox1, zCheckedList1, zTreeView1, zTreeView2 });
             }
         }
 
@@ -78,6 +86,7 @@ namespace EnterpriseApplications.Tests.ZControls
                 Assert.Equal("Recientes", raiz.Nodes[0].Nodes[0].Text);
                 Assert.True(raiz.Nodes[0].Checked);
                 Assert.Equal("Abre un archivo", raiz.Nodes[0].ToolTipText);
+                Assert.Equal("Archivo", forma.zTreeView2.Nodes.Cast<TreeNode>().Single().Text);
             }
         }
 
