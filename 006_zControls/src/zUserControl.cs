@@ -492,10 +492,9 @@ namespace zControls
                         break;
                     // Se permiten solo las fechas ejemplo 2009/15/10
                     case "Fecha":
-                        // No leading ^, so only the end of the text has to match. The order is
-                        // year/day/month; for example "2009/15/10" passes, with day 15 and month
-                        // 10.
-                        rex = new Regex(@"(1|2)([0-9][0-9][0-9])/(0[1-9]|[1-2][0-9]|3[0-1])/(0[1-9]|1[0-2])$");
+                        // The whole text has to match. The order is year/day/month; for example
+                        // "2009/15/10" passes, with day 15 and month 10.
+                        rex = new Regex(@"^(1|2)([0-9][0-9][0-9])/(0[1-9]|[1-2][0-9]|3[0-1])/(0[1-9]|1[0-2])$");
                         break;
                     // Se permiten solo numeros
                     case "Numerico":
@@ -507,7 +506,7 @@ namespace zControls
                         break;
                     // Se permiten solo las paginas web
                     case "Url":
-                        rex = new Regex(@"^(ht|f)tp(s?)://[0-9a-zA-Z]([-.w]*[0-9a-zA-Z])*(:(0-9)*)*(/?)( [a-zA-Z0-9-.?,'/\+&amp;%$#_]*)?$");
+                        rex = new Regex(@"^(ht|f)tp(s?)://[0-9a-zA-Z]([-.w]*[0-9a-zA-Z])*(:[0-9]*)*(/?)([a-zA-Z0-9-.?,'/\+&amp;%$#_]*)?$");
                         break;
                     case "CrearExpRegular":
                         // A custom type with an empty pattern accepts everything. Otherwise the
