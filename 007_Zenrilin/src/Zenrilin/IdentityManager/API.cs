@@ -166,6 +166,18 @@ namespace Zenrilin.IdentityManager
 
             _options.WebView.InvokeAsync(options).ContinueWith((wviTask) =>
             {
+                if (wviTask.IsFaulted)
+                {
+                    tcs.SetException(wviTask.Exception.InnerExceptions);
+                    return;
+                }
+
+                if (wviTask.IsCanceled)
+                {
+                    tcs.SetCanceled();
+                    return;
+                }
+
                 InvokeResult result = wviTask.Result;
 
                 var tokenResult = new AuthorizeResult
