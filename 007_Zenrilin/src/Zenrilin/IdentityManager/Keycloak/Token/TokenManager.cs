@@ -1,3 +1,5 @@
+using System;
+using System.Net;
 using RestSharp;
 using RestSharp.Authenticators;
 using Zenrilin.IdentityManager.Keycloak.Model;
@@ -32,6 +34,8 @@ namespace Zenrilin.IdentityManager.Keycloak.Token
 			
 			request.AddParameter("refresh_token", _config.AccessToken.RefreshToken);
             var response = _restClient.Execute<AccessToken>(request);
+            if (response.ErrorException != null || response.StatusCode != HttpStatusCode.OK || response.Data == null)
+                throw new InvalidOperationException("Token refresh failed: " + response.StatusCode, response.ErrorException);
             _config.AccessToken = response.Data;
             return _config.AccessToken;
 		}
@@ -44,6 +48,8 @@ namespace Zenrilin.IdentityManager.Keycloak.Token
 
             request.AddParameter("refresh_token", Token);
             var response = _restClient.Execute<AccessToken>(request);
+            if (response.ErrorException != null || response.StatusCode != HttpStatusCode.OK || response.Data == null)
+                throw new InvalidOperationException("Token refresh failed: " + response.StatusCode, response.ErrorException);
             _config.AccessToken = response.Data;
             return _config.AccessToken;
 	    }
