@@ -74,7 +74,7 @@ namespace QuaviDex
                 functionReturnValue = functionReturnValue + "<" + itemnodename + ">";
                 for (col = 0; col <= tbl.Columns.Count - 1; col++)
                 {
-                    functionReturnValue = functionReturnValue + "<" + tbl.Columns[col].ColumnName + ">" + row.ItemArray[col] + "</" + tbl.Columns[col].ColumnName + ">";
+                    functionReturnValue = functionReturnValue + "<" + tbl.Columns[col].ColumnName + ">" + System.Security.SecurityElement.Escape(Convert.ToString(row.ItemArray[col])) + "</" + tbl.Columns[col].ColumnName + ">";
                 }
                 functionReturnValue = functionReturnValue + "</" + itemnodename + ">";
             }
@@ -213,7 +213,7 @@ namespace QuaviDex
                     functionReturnValue = functionReturnValue + "<" + NodeItemName + ">";
                     foreach (var col in pi)
                     {
-                        functionReturnValue = functionReturnValue + "<" + col.Name + ">" + col.GetValue(oClass[i], null) + "</" + col.Name + ">";
+                        functionReturnValue = functionReturnValue + "<" + col.Name + ">" + System.Security.SecurityElement.Escape(Convert.ToString(col.GetValue(oClass[i], null))) + "</" + col.Name + ">";
                     }
                     functionReturnValue = functionReturnValue + "</" + NodeItemName + ">";
                 }
@@ -236,7 +236,7 @@ namespace QuaviDex
                 functionReturnValue = functionReturnValue + "<" + NodeItemName + ">";
                 foreach (var col in pi)
                 {
-                    functionReturnValue = functionReturnValue + "<" + col.Name + ">" + col.GetValue(oClassObj, null) + "</" + col.Name + ">";
+                    functionReturnValue = functionReturnValue + "<" + col.Name + ">" + System.Security.SecurityElement.Escape(Convert.ToString(col.GetValue(oClassObj, null))) + "</" + col.Name + ">";
                 }
                 functionReturnValue = functionReturnValue + "</" + NodeItemName + ">";
             }
