@@ -31,6 +31,7 @@ namespace EnterpriseApplications.Tests.ZeusFrameworkDAL
         public void Empty_text_for_numbers_and_dates_becomes_null()
         {
             Assert.Contains("@in_cantidad = Null, @dt_fecha = Null", Llamada("@in_cantidad", "", "@dt_fecha", ""));
+            Assert.Contains("@dt_fecha = Null, @ds_nombre = Null, @x = '1'", Llamada("@dt_fecha", DBNull.Value, "@ds_nombre", DBNull.Value, "@x", 1));
         }
 
         [Fact]

@@ -84,7 +84,7 @@ namespace ZeusFrameworkDAL.Data
 					case "VARIANT": DataType = SqlDbType.Variant; break;
 					case "XML": DataType = SqlDbType.Xml; break;
 					default:
-						switch (Name.Substring(0, 2).ToLower())
+						switch ((Name.Length >= 2 ? Name.Substring(0, 2) : Name).ToLower())
 						{
 							case "id": DataType = SqlDbType.Int; break;
 							case "cd": DataType = SqlDbType.VarChar; break;
@@ -172,9 +172,9 @@ namespace ZeusFrameworkDAL.Data
 						else if(inputValue is string)
 							return ((string)inputValue) == "" ? DBNull.Value : this.ToDate(inputValue);
 						else
-							return (DateTime)inputValue;
+							return inputValue is DBNull ? DBNull.Value : (object)(DateTime)inputValue;
 					case SqlDbType.VarChar:
-						return (inputValue != null ? (object)inputValue.ToString() : DBNull.Value);
+						return (inputValue != null && !(inputValue is DBNull) ? (object)inputValue.ToString() : DBNull.Value);
 
 					case SqlDbType.Timestamp:
 					case SqlDbType.Udt:
