@@ -196,6 +196,11 @@ namespace LanreDor
                 error = e.Message + " InnerException " + (e.InnerException != null ? e.InnerException.ToString() : string.Empty);
                 return Sended;
             }
+            finally
+            {
+                Correo.Dispose();
+                SmptCorreo.Dispose();
+            }
 
             return Sended;
         }
