@@ -40,6 +40,10 @@ namespace WizardExcel
             {
                 foreach (DataRow row in dt.Rows)
                 {
+                    if (row.RowState == DataRowState.Deleted)
+                    {
+                        return true;
+                    }
                     // Empty or DBNull values count as unmodified and are skipped before
                     // conversion.
                     if (!string.IsNullOrEmpty(row["modificado"].ToString()))
