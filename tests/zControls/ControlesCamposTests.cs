@@ -81,20 +81,12 @@ namespace EnterpriseApplications.Tests.ZControls
                 Assert.Equal(2469m.ToString("n2"), forma.zTextNumeric1.Text);
                 Assert.Equal(5, forma.zNumericUpDown1.Value);
                 Assert.Equal(new Size(8, 6), forma.zPictureBoxWebCam1.Image_Capture().Size);
-            }
-        }
 
-        [Fact]
-        public void Campos_VaciosNoSeEnvian()
-        {
-            using (FormaFicha forma = Mostrar(new FormaFicha()))
-            {
+                // Vaciados, la máscara y el número no se envían.
                 forma.zRichTextBox1.Text = "Cliente nuevo";
-                forma.zTextNumeric1.Text = "1234.5";
+                forma.zMaskedTextBox1.Text = "";
                 forma.zTextNumeric1.Text = "";
-
                 Assert.True(forma.procesar("ficha", false, "U"));
-
                 Assert.Equal("Cliente nuevo (guardada) sin teléfono ni valor", forma.zRichTextBox1.Text);
             }
         }
