@@ -225,9 +225,9 @@ namespace AssemblyZenrilinSMTP
     public class AssemblyZenrilinSMTP
     {
         /// <summary>
-        /// Turns XML text into HTML with the XSLT file at PathXLST. Returns string.Empty when an
-        /// XsltException is thrown while loading the document, loading the stylesheet or
-        /// transforming, so callers can get an empty body instead of an exception.
+        /// Turns XML text into HTML with the XSLT file at PathXLST. Returns string.Empty when the
+        /// document is not well-formed (XmlException) or an XsltException is thrown while loading
+        /// the stylesheet or transforming, so callers can get an empty body instead of an exception.
         /// </summary>
         public static string DoXSLT(string XmlData, string PathXLST)
         {
@@ -243,7 +243,7 @@ namespace AssemblyZenrilinSMTP
                 // characters before parsing, so the stylesheet sees the characters themselves.
                 xmlDocument.LoadXml(XmlEncode(XmlData));
             }
-            catch (XsltException iNOe)
+            catch (XmlException iNOe)
             {
                 string strErro = string.Format("Ln {0}, Col {1}: [XmltException] {2}\n{3}\n",
                     iNOe.LineNumber,
@@ -368,7 +368,7 @@ namespace AssemblyZenrilinSMTP
             string strError = "";
 
             DataSet ds = new DataSet();
-            AppDatabase dbCmd = new AppDatabase(@"server=devserver.example\SQL2008;database=Guestservices;uid=sa;password=<password>;");
+            AppDatabase dbCmd = new AppDatabase("context connection=true");
             ds = dbCmd.ZenrilinFW_Emailqueue_List().GetToData();
 
             for (int i = 0; i <= ds.Tables[0].Rows.Count - 1; i++)
@@ -400,6 +400,9 @@ namespace AssemblyZenrilinSMTP
                 if (in_process == 0 && am_email_html == 1)
                 {
                     ds_body = DoXSLT(ds_body, ds_email_xsl);
+                    // A failed transform gives an empty body: the message stays queued as it was.
+                    if (ds_body.Length == 0)
+                        continue;
                 }
 
                 LanreDor.LanreDor bEmail = new LanreDor.LanreDor();
@@ -493,6 +496,9 @@ namespace AssemblyZenrilinSMTP
                 if (in_process == 0 && am_email_html == 1)
                 {
                     ds_body = DoXSLT(ds_body, ds_email_xsl);
+                    // A failed transform gives an empty body: the message stays queued as it was.
+                    if (ds_body.Length == 0)
+                        continue;
                 }
 
                 LanreDor.LanreDor bEmail = new LanreDor.LanreDor();
@@ -571,19 +577,22 @@ namespace AssemblyZenrilinSMTP
                 int am_email_ssl = (int)obj_row["in_ssl"];
                 string ds_xsl_template = (string)DBNulls(obj_row["ds_url_template"]);
                 string ds_email_user = (string)obj_row["ds_user"];
-                int am_attachament = (int)DBNulls(obj_row["in_attachament"]);
+                int am_attachament = obj_row["in_attachament"] as int? ?? 0;
                 string ds_email_name = (string)obj_row["ds_user_name"];
                 DeliveryNotificationOptions am_notificationoptions = NotificationOptions((int)obj_row["am_notificationoptions"]);
                 MailPriority am_priority = Priority((int)obj_row["am_priority"]);
-                int in_resent = (int)DBNulls(obj_row["am_send_times"]);
-                int in_email_log = (int)DBNulls(obj_row["in_email_log"]);
-                bool in_html_body = (int)DBNulls(obj_row["in_html_body"]) == 1;
+                int in_resent = obj_row["am_send_times"] as int? ?? 0;
+                int in_email_log = obj_row["in_email_log"] as int? ?? 0;
+                bool in_html_body = (obj_row["in_html_body"] as int? ?? 0) == 1;
 
                 // Carregar Xsl, transformar conteúdo html.
                 if (!string.IsNullOrEmpty(ds_xsl_template))
                 {
                     in_html_body = true;
                     ds_body = DoXSLT(ds_body, ds_xsl_template);
+                    // A failed transform gives an empty body: the message stays queued as it was.
+                    if (ds_body.Length == 0)
+                        continue;
                 }
 
                 LanreDor.LanreDor bEmail = new LanreDor.LanreDor();

@@ -21,12 +21,14 @@ namespace EnterpriseApplications.Tests.AssemblyZenrilinSMTP
         }
 
         [Fact]
-        public void DoXSLT_returns_empty_for_a_broken_stylesheet()
+        public void DoXSLT_returns_empty_for_a_broken_stylesheet_or_body()
         {
             string xsl = Path.GetTempFileName();
             File.WriteAllText(xsl, "<xsl:stylesheet version='1.0' xmlns:xsl='http://www.w3.org/1999/XSL/Transform'><xsl:template match='/'><xsl:value-of/></xsl:template></xsl:stylesheet>");
 
             Assert.Equal(string.Empty, Smtp.DoXSLT("<a/>", xsl));
+            // The decoded &#38; leaves a raw ampersand, so the body is no longer well-formed.
+            Assert.Equal(string.Empty, Smtp.DoXSLT("<a>A &#38; B</a>", xsl));
         }
 
         [Fact]
