@@ -228,7 +228,7 @@ namespace zControls
             if (guardarComoBoolean)
                 return this.Checked;
             else
-                return this.Text;
+                return this.Checked ? this.Text : string.Empty;
         }
 
         /// <summary>

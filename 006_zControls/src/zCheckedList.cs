@@ -443,14 +443,17 @@ namespace zControls
             }
         }
         /// <summary>
-        /// Same column order as above: flag, value, display.
+        /// Unbound, the item is a value/display pair. Bound, the row takes the same column order
+        /// as above: flag, value, display.
         /// </summary>
         public void addItem(string colValor, string colVisual, bool isChecked)
         {
             try
             {
                 //Clase de elementos
-                this.Items.Add(new object[3] {isChecked, colValor, colVisual }, isChecked);
+                this.Items.Add(new KeyValuePair<string, string>(colValor, colVisual), isChecked);
+                // Reached only while unbound: the item shows its display text and keeps its value.
+                this.DisplayMember = "Value";
             }
             catch
             {

@@ -149,9 +149,9 @@ namespace zControls
             this.ChartAreas[0].AxisY.Minimum = minY;
             this.ChartAreas[0].AxisY.LabelStyle.ForeColor = Color.Black;
             this.Series[0].ChartType = tipo;
-            // PointWidth is a custom series property read as text, so the number is passed in its
-            // string form.
-            this.Series[0]["PointWidth"] = anchoPorBarra.ToString();
+            // PointWidth is a custom series property read as invariant text, so the number is passed
+            // in that string form.
+            this.Series[0]["PointWidth"] = anchoPorBarra.ToString(System.Globalization.CultureInfo.InvariantCulture);
             this.Series[0].IsVisibleInLegend = false;
             if (esCilindrica)
             {
@@ -226,7 +226,7 @@ namespace zControls
                     this.ChartAreas[0].AxisY.Minimum = minY;
                     this.ChartAreas[0].AxisY.LabelStyle.ForeColor = Color.Black;
                     this.Series[0].ChartType = tipo;
-                    this.Series[0]["PointWidth"] = anchoPorBarra.ToString();
+                    this.Series[0]["PointWidth"] = anchoPorBarra.ToString(System.Globalization.CultureInfo.InvariantCulture);
                     this.Series[0].IsVisibleInLegend = false;
                     if (esCilindrica)
                     {

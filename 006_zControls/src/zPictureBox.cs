@@ -198,12 +198,12 @@ namespace zControls
                 {
                     path = imageAddDialog.FileName;
                     this.Image = Image.FromFile(path);
-                }
-                //Verificar si esta anido dentro del control de Visor de imagenes para agregar dicha imagen sin necesidad de depender de que este dentro del un zGrid, la imagen ya se agrego a la coleccion pero falta cargarla
-                if (Parent.Parent is zVisorImagenes)
-                {
-                    zVisorImagenes visor = (zVisorImagenes)Parent.Parent;
-                    visor.agregarImagenAdicional(Image);
+                    //Verificar si esta anido dentro del control de Visor de imagenes para agregar dicha imagen sin necesidad de depender de que este dentro del un zGrid, la imagen ya se agrego a la coleccion pero falta cargarla
+                    if (Parent.Parent is zVisorImagenes)
+                    {
+                        zVisorImagenes visor = (zVisorImagenes)Parent.Parent;
+                        visor.agregarImagenAdicional(Image);
+                    }
                 }
             }
             catch (Exception ex)

@@ -22,15 +22,17 @@ namespace EnterpriseApplications.Tests.ZControls
         private class FormaVentas : zForm
         {
             internal zText zTextCliente = new zText { Name = "zTextCliente" };
+            internal zCheckBox zCheckMayorista = new zCheckBox { Text = "Mayorista" };
             internal zbImprimirReporte zbImprimir = new zbImprimirReporte { Name = "zbImprimir" };
 
             public FormaVentas(string codigoReporte)
             {
                 ConfirmarAlSalir = false;
                 zTextCliente.ListaGruposZControls.Add(new GrupoZControl { NombreGrupo = "rptVentas", TipoGrupo = TipoGrupo.ZReporte, NombreParametroReporte = "Cliente" });
+                zCheckMayorista.ListaGruposZControls.Add(new GrupoZControl { NombreGrupo = "rptVentas", TipoGrupo = TipoGrupo.ZReporte, NombreParametroReporte = "Tipo" });
                 zbImprimir.ListaGruposZBoton.Add(new GrupoZBoton { NombreGrupo = "rptVentas", Procesar = true });
                 ListaGrupos.Add(new grupozForm { NombreGrupo = "rptVentas", TipoGrupo = TipoGrupo.ZReporte, CodigoReporte = codigoReporte });
-                Controls.AddRange(new Control[] { zTextCliente, zbImprimir });
+                Controls.AddRange(new Control[] { zTextCliente, zCheckMayorista, zbImprimir });
             }
         }
 
@@ -40,8 +42,8 @@ namespace EnterpriseApplications.Tests.ZControls
             string codigo = "RPT_" + Guid.NewGuid().ToString("N").Substring(0, 8);
             string carpeta = Path.Combine(Application.StartupPath, "Reportes");
             Directory.CreateDirectory(carpeta);
-            File.WriteAllText(Path.Combine(carpeta, codigo + ".frx"), "<Report ReportInfo.Name=\"Ventas\"><Dictionary><Parameter Name=\"Cliente\" DataType=\"System.String\"/></Dictionary>"
-                + "<ReportPage Name=\"Page1\"><DataBand Name=\"Data1\"><TextObject Name=\"Text1\" Text=\"Ventas de [Cliente]\"/></DataBand></ReportPage></Report>");
+            File.WriteAllText(Path.Combine(carpeta, codigo + ".frx"), "<Report ReportInfo.Name=\"Ventas\"><Dictionary><Parameter Name=\"Cliente\" DataType=\"System.String\"/><Parameter Name=\"Tipo\" DataType=\"System.String\"/></Dictionary>"
+                + "<ReportPage Name=\"Page1\"><DataBand Name=\"Data1\"><TextObject Name=\"Text1\" Text=\"Ventas de [Cliente] ([Tipo])\"/></DataBand></ReportPage></Report>");
             try
             {
                 using (FrmReportes registro = new FrmReportes { ConfirmarAlSalir = false })
@@ -59,7 +61,8 @@ namespace EnterpriseApplications.Tests.ZControls
                     forma.zTextCliente.Text = "ACME";
                     forma.zbImprimir.PerformClick();
                     Form vista = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "VistaPrevia");
-                    Assert.Contains("Ventas de ACME", vista.Controls.Find("texto", true).Single().Text);
+                    // La casilla sin marcar no manda su texto.
+                    Assert.Contains("Ventas de ACME ()", vista.Controls.Find("texto", true).Single().Text);
                     vista.MdiParent.Dispose();
                 }
 

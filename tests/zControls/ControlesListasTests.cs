@@ -79,6 +79,10 @@ namespace EnterpriseApplications.Tests.ZControls
                 forma.zComboBox1.setValor("cali");
                 Assert.Equal("Cali", forma.zComboBox1.getValor());
                 Assert.Equal(new[] { "Cali", "Medellín" }, forma.zCheckedList1.CheckedItems.Cast<object>().Select(i => forma.zCheckedList1.GetItemText(i)));
+                // Una lista sin DataSource recibe el valor y el texto, y muestra el texto.
+                zCheckedList suelta = new zCheckedList();
+                suelta.addItem("7", "Pasto", true);
+                Assert.Equal(new[] { "Pasto" }, suelta.CheckedItems.Cast<object>().Select(i => suelta.GetItemText(i)));
 
                 TreeNode raiz = forma.zTreeView1.Nodes.Cast<TreeNode>().Single();
                 Assert.Equal("Archivo", raiz.Text);

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
@@ -96,6 +97,15 @@ namespace EnterpriseApplications.Tests.ZControls
                 Assert.Equal("1 rojo", Ver("zbAtras1"));
                 Assert.Equal("3 azul", Ver("zbAtras1"));
                 Assert.Equal("1 rojo", Ver("zbAdelante1"));
+
+                // Con doble clic se elige otra imagen; cancelar el diálogo no agrega ninguna.
+                ui.Al(typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic), d =>
+                {
+                    object dialogo = d.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d);
+                    ((Button)typeof(FileDialog).GetField("cancelButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo)).PerformClick();
+                });
+                ((zPictureBox)imagen).zPictureBox_DoubleClick(imagen, EventArgs.Empty);
+                Assert.Equal("3 azul", Ver("zbAtras1"));
             }
             foreach (string archivo in archivos) File.Delete(archivo);
         }
@@ -125,11 +135,15 @@ namespace EnterpriseApplications.Tests.ZControls
             using (FormaGrafico forma = Mostrar(new FormaGrafico()))
             {
                 zGrafico grafico = forma.zGrafico1;
-                Assert.True(forma.procesar("ventas", false, "S"));
+                // En una máquina con coma decimal el ancho de la barra se escribe igual.
+                System.Globalization.CultureInfo cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-ES");
+                try { Assert.True(forma.procesar("ventas", false, "S")); }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = cultura; }
 
                 Series serie = grafico.Series[0];
                 Assert.Equal(new[] { "Ene 40", "Feb 90", "Mar 65" }, serie.Points.Select(p => p.AxisLabel + " " + p.YValues[0]));
-                Assert.Equal(0.8.ToString(), serie["PointWidth"]);
+                Assert.Equal("0.8", serie["PointWidth"]);
                 Assert.Equal(4, grafico.ChartAreas[0].AxisX.Maximum);
             }
         }

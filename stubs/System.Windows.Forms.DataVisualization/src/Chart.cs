@@ -166,7 +166,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 if (tipo.Contains("Column") || tipo.Contains("Bar"))
                 {
                     double ancho;
-                    if (!double.TryParse(s["PointWidth"], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.CurrentCulture, out ancho)) ancho = 0.8;
+                    if (!double.TryParse(s["PointWidth"], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out ancho)) ancho = 0.8;
                     float mitad = Math.Max(0.5f, (float)(ancho / (maxX - minX) * r.Width / 2));
                     float baseY = PY(Math.Max(minY, Math.Min(maxY, 0)));
                     using (Brush b = new SolidBrush(color))
