@@ -15,8 +15,8 @@ namespace EnterpriseApplications.Tests.Excel
 
         public void Dispose() { Directory.Delete(carpeta, true); }
 
-        /// <summary>A book with "Ventas" (header row, two rows, a date) and "Notas" (one column).</summary>
-        private string Libro()
+        /// <summary>A book with "Ventas" (header row, two rows, a date) and "Notas" (one column); con una hoja de una celda al inicio si se pide.</summary>
+        private string Libro(bool conHojaDeUnaCelda = false)
         {
             var excel = new Xl.Application();
             Xl.Workbook libro = excel.Workbooks.Add();
@@ -26,6 +26,8 @@ namespace EnterpriseApplications.Tests.Excel
             var notas = (Xl.Worksheet)libro.Worksheets.Add(After: ventas);
             notas.Name = "Notas";
             notas.Range("A1:A2").set_Value(null, new object[,] { { "Nota" }, { "pagado" } });
+            if (conHojaDeUnaCelda)
+                ((Xl.Worksheet)libro.Worksheets.Add(Before: ventas)).Range("A1").set_Value(null, "solo");
             string ruta = Path.Combine(carpeta, "libro.xlsx");
             libro.SaveAs(ruta);
             excel.Quit();
@@ -68,6 +70,11 @@ namespace EnterpriseApplications.Tests.Excel
             Assert.Contains("<Nota>pagado</Nota>", h.LeerHojaExcel(Libro(), "notas", out error));
             Assert.Equal("", h.LeerHojaExcel(Libro(), "Otra", out error));
             Assert.Equal("La hoja no existe", error);
+
+            // A one-cell sheet can't be read; its error stays even though the later sheets are read.
+            xml = h.LeerHojasDocumentoExcel(Libro(true), out error);
+            Assert.Contains("<Nota>pagado</Nota>", xml);
+            Assert.NotEqual("", error);
         }
 
         [Fact]
@@ -84,6 +91,13 @@ namespace EnterpriseApplications.Tests.Excel
             Assert.Equal("\r<2>\r\t<C>2024/01/31</C>\r</2>", datos.getXMl("C2", out error).Substring(35));
             datos.seleccionar_hoja_numero(2, out error);
             Assert.Equal("Nota\rpagado", datos.getTexto("A1:A2", out error));
+            datos.CopiarToClipboard("A1:A2", out error);
+            Assert.Equal("", error);
+            datos.CopiarToClipboard("A1:", out error);
+            Assert.NotEqual("", error);
+            // Connecting again closes this session first; a book that can't be opened still closes.
+            datos.conectar(Path.Combine(carpeta, "no.xlsx"), out error);
+            Assert.NotEqual("", error);
             datos.close();
         }
     }

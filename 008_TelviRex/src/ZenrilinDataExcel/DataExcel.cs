@@ -35,9 +35,12 @@ namespace TelviRex.ZenrilinDataExcel
                 xlWorkbook = xlApp.Workbooks.Open(Ruta);
                 foreach (Microsoft.Office.Interop.Excel.Worksheet oWs in xlWorkbook.Worksheets)
                 {
-                    // Error_Msj is overwritten per sheet, so only the last sheet's message
-                    // survives. A failed sheet contributes an empty body.
-                    string Aux_Xml_Hoja = GetHojaToXml(xlWorkbook, oWs, out Error_Msj);
+                    // A failed sheet contributes an empty body, and the message of the last sheet
+                    // that failed is kept.
+                    string Error_Hoja;
+                    string Aux_Xml_Hoja = GetHojaToXml(xlWorkbook, oWs, out Error_Hoja);
+                    if (Error_Hoja != "")
+                        Error_Msj = Error_Hoja;
                     Xml_Hoja += "\n<Hoja>\n<Nombre>" + oWs.Name + "</Nombre>\n" + Aux_Xml_Hoja + "\n</Hoja>";
                 }
                 XmlData_General = "<ZenrilinDocumento>" + Xml_Hoja + "\n</ZenrilinDocumento>";
@@ -201,6 +204,9 @@ namespace TelviRex.ZenrilinDataExcel
         {            
             try
             {
+                // A session left open by an earlier call is closed, so its Excel process ends.
+                if (excel != null)
+                    close();
                 excel = new Excel.Application();
                 // The "0" is the UpdateLinks argument, so external links are not updated on open.
                 excel.Workbooks.Open(ruta, "0", Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
@@ -351,10 +357,8 @@ namespace TelviRex.ZenrilinDataExcel
             {
                 celda = validar_rango(celda);
                 Clipboard.Clear();
-                // The message from getTexto is overwritten just after, so a failed read copies an
-                // empty string and still reports success.
+                // The message comes from getTexto, so a failed read is reported.
                 Clipboard.SetDataObject(this.getTexto(celda, out Error_Msj), true);
-                Error_Msj = string.Empty;
             }
             catch (Exception Ex)
             {
@@ -472,9 +476,11 @@ namespace TelviRex.ZenrilinDataExcel
         [ComVisible(true)]
         public void close()
         {
-            // Only the active workbook is closed, without saving. The collections afterwards let
-            // the runtime release its COM references so the Excel process can end.
-            excel.ActiveWorkbook.Close(false, Type.Missing, Type.Missing);
+            // Only the active workbook is closed, without saving; there is none when opening it
+            // failed. The collections afterwards let the runtime release its COM references so
+            // the Excel process can end.
+            if (excel.ActiveWorkbook != null)
+                excel.ActiveWorkbook.Close(false, Type.Missing, Type.Missing);
             excel.Quit();
             excel = null;
             GC.Collect();
