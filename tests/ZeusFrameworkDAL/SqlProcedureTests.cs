@@ -124,6 +124,9 @@ namespace EnterpriseApplications.Tests.ZeusFrameworkDAL
 
             Assert.Equal("item 5 es", doc.SelectSingleNode("/top/item/ds_nombre").InnerText);
             Assert.Equal("SUCESS", doc.SelectSingleNode("/top/status/code").InnerText);
+            // The listed characters arrive as references, each encoded once.
+            doc = Procedimiento("test_dal_fila", "@id_item", 5, "@ds_idioma", "añ_o").GetXmlDocument();
+            Assert.Equal("item 5 a&#241;&#95;o", doc.SelectSingleNode("/top/item/ds_nombre").InnerText);
         }
 
         [Fact]

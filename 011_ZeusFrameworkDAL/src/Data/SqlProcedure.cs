@@ -199,13 +199,14 @@ namespace ZeusFrameworkDAL.Data
 
         /// <summary>
         /// Replaces each listed character with a numeric character reference such as "&amp;#225;".
+        /// The ampersand goes first, so the references written after it are not encoded again.
         /// </summary>
         public static string XmlEncode(string strText)
         {
-            int[] CharCodes = {225, 233 ,237, 243, 250 ,193, 201, 205, 211, 218, 220, 
+            int[] CharCodes = {38, 225, 233 ,237, 243, 250 ,193, 201, 205, 211, 218, 220, 
             	               241, 209, 161, 191 ,39 ,42 ,96 ,126 ,162 ,163 ,164 ,165 ,166 ,167 ,
             	               168, 169, 170, 172, 174, 175, 176, 177 ,180, 181, 182, 183, 184, 185 ,
-            	               186, 95, 8211, 192, 200, 204, 210 ,217, 224, 232, 236, 242, 249, 38,95};
+            	               186, 95, 8211, 192, 200, 204, 210 ,217, 224, 232, 236, 242, 249,95};
 
             int i = 0;
             for (i = 0; i <= (CharCodes.Length) - (1); i++)
