@@ -87,8 +87,17 @@ namespace WizardExcel
                 grdUsuario.Visible = true;
                 grdPerfil.Visible = false;
                 // Switching to the user view applies pending profile edits before the user grid is
-                // shown.
-                modificar_usuarios();
+                // shown. A failure is shown as in the other handlers, and the view still switches.
+                try
+                {
+                    modificar_usuarios();
+                }
+                catch (Exception oException)
+                {
+                    System.Windows.Forms.MessageBox.Show(String.Format("Verifique el proceso: {0},{1}Información técnica: {2}",
+                        "Actualización de usuarios.",
+                        "\r\n", oException.Message), "Zenrilin - SQL Wizard", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
             else
             {
@@ -242,11 +251,11 @@ namespace WizardExcel
                 _consultar += (Tiene_consultar == true ? 1 : 0) + ",";
             }
 
-            // Drops the trailing comma left by the loop.
-            _usuario_perfil = _usuario_perfil.Substring(0, (_usuario_perfil.Length - 1));
-            _otorgar_permisos = _otorgar_permisos.Substring(0, (_otorgar_permisos.Length - 1));
-            _crear = _crear.Substring(0, (_crear.Length - 1));
-            _consultar = _consultar.Substring(0, (_consultar.Length - 1));
+            // Drops the trailing comma left by the loop; a grid with no rows gives empty lists.
+            _usuario_perfil = _usuario_perfil.Substring(0, Math.Max(0, _usuario_perfil.Length - 1));
+            _otorgar_permisos = _otorgar_permisos.Substring(0, Math.Max(0, _otorgar_permisos.Length - 1));
+            _crear = _crear.Substring(0, Math.Max(0, _crear.Length - 1));
+            _consultar = _consultar.Substring(0, Math.Max(0, _consultar.Length - 1));
 
             SQL += _usuario_perfil + "#";
             SQL += _otorgar_permisos + "#";

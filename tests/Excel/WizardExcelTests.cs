@@ -192,8 +192,16 @@ namespace EnterpriseApplications.Tests.Excel
                 Assert.Equal(new object[] { false, false, true }, new[] { "Otorgar_permiso", "Crear", "Consultar" }.Select(c => fila("grdPerfil", "P" + marca).Cells[c].Value));
                 Assert.Equal(new object[] { false, false, true }, new[] { "Otorgar_permiso", "Crear", "Consultar" }.Select(c => fila("grdUsuario", "U" + marca).Cells[c].Value));
                 Assert.Equal(new object[] { false, false, false }, new[] { "Otorgar_permiso", "Crear", "Consultar" }.Select(c => fila("grdUsuario", "U" + marca + "b").Cells[c].Value));
-                admin.ConfirmarAlSalir = wizard.ConfirmarAlSalir = false;
-                admin.Close();
+
+                // Grids left without rows, as when the procedures return none: switching the view reports the failure, and saving still works.
+                ui.Mensajes.Clear();
+                Ui.Control<DataGridView>(admin, "grdPerfil").DataSource = null;
+                Ui.Control<DataGridView>(admin, "grdUsuario").DataSource = null;
+                Ui.Control<RadioButton>(admin, "rdbUsuario").Checked = true;
+                Ui.Control<Button>(admin, "btnGuardar").PerformClick();
+                Assert.StartsWith("Verifique el proceso: Actualización de usuarios.", ui.Mensajes[0]);
+                Assert.Equal("El Query se ha Guardado Exitosamente.", ui.Mensajes[1]);
+                wizard.ConfirmarAlSalir = false;
             }
         }
     }
