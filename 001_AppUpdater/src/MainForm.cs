@@ -91,7 +91,12 @@ namespace AppUpdater
 
         public void TitleProgress(string title)
         {
-            lblTitleProgress.Text = title;
+            // Called from the download worker: once the form has its window, the label is set on
+            // the form's thread.
+            if (InvokeRequired)
+                Invoke((Action)(() => lblTitleProgress.Text = title));
+            else
+                lblTitleProgress.Text = title;
         }
 
         public string Title
