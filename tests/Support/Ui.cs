@@ -30,6 +30,16 @@ namespace EnterpriseApplications.Tests.Support
             return this;
         }
 
+        /// <summary>Un paso en el diálogo de archivo de Mono, que recibe los controles del diálogo por el nombre de su campo.</summary>
+        public Ui AlDialogoDeArchivo(Action<Func<string, Control>> accion)
+        {
+            return Al(typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic), d =>
+            {
+                object dialogo = d.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d);
+                accion(nombre => (Control)typeof(FileDialog).GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo));
+            });
+        }
+
         public static T Control<T>(Control padre, string nombre) where T : Control
         {
             return (T)padre.Controls.Find(nombre, true).Single();

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using EnterpriseApplications.Tests.Support;
@@ -115,13 +114,11 @@ namespace EnterpriseApplications.Tests.ZControls
             {
                 forma.zPictureBoxWebCam1.setValor(forma.zPictureBoxWebCam1.convertiraBytes(foto));
                 // El usuario elige PNG, escribe el nombre y pulsa Guardar en el diálogo de archivo de Mono.
-                ui.Al(typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic), d =>
+                ui.AlDialogoDeArchivo(campo =>
                 {
-                    object dialogo = d.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d);
-                    T Campo<T>(string nombre) => (T)typeof(FileDialog).GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo);
-                    Campo<ComboBox>("fileTypeComboBox").SelectedIndex = 2;
-                    Campo<ComboBox>("fileNameComboBox").Text = archivo;
-                    Campo<Button>("openSaveButton").PerformClick();
+                    ((ComboBox)campo("fileTypeComboBox")).SelectedIndex = 2;
+                    campo("fileNameComboBox").Text = archivo;
+                    ((Button)campo("openSaveButton")).PerformClick();
                 });
                 Ui.Control<Button>(forma, "zbtnGuardarDisco").PerformClick();
             }

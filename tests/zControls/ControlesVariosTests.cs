@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
@@ -99,11 +98,7 @@ namespace EnterpriseApplications.Tests.ZControls
                 Assert.Equal("1 rojo", Ver("zbAdelante1"));
 
                 // Con doble clic se elige otra imagen; cancelar el diálogo no agrega ninguna.
-                ui.Al(typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic), d =>
-                {
-                    object dialogo = d.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d);
-                    ((Button)typeof(FileDialog).GetField("cancelButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo)).PerformClick();
-                });
+                ui.AlDialogoDeArchivo(campo => ((Button)campo("cancelButton")).PerformClick());
                 ((zPictureBox)imagen).zPictureBox_DoubleClick(imagen, EventArgs.Empty);
                 Assert.Equal("3 azul", Ver("zbAtras1"));
             }
