@@ -36,7 +36,13 @@ namespace EnterpriseApplications.Tests.ZeusFrameworkDAL
                   CREATE OR REPLACE FUNCTION test_dal_suma(in_a integer, in_b integer DEFAULT 10) RETURNS integer
                   LANGUAGE sql AS $$ SELECT in_a + in_b $$;
                   CREATE OR REPLACE FUNCTION test_dal_error(ds_codigo varchar) RETURNS void LANGUAGE plpgsql AS $$
-                  BEGIN RAISE EXCEPTION 'El código % ya existe', ds_codigo USING DETAIL = 'state=3'; END $$;");
+                  BEGIN RAISE EXCEPTION 'El código % ya existe', ds_codigo USING DETAIL = 'state=3'; END $$;
+                  CREATE OR REPLACE FUNCTION test_dal_falla(ds_codigo varchar) RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+                  DECLARE c1 refcursor; c2 refcursor;
+                  BEGIN
+                      OPEN c1 FOR SELECT 1 AS id_item; RETURN NEXT c1;
+                      OPEN c2 FOR SELECT test_dal_error(ds_codigo) FROM generate_series(1, 1); RETURN NEXT c2;
+                  END $$;");
         }
 
         static object Sql(string text)
@@ -137,6 +143,16 @@ namespace EnterpriseApplications.Tests.ZeusFrameworkDAL
             Assert.Equal(3, ex.State);
             Assert.Equal(16, ex.Class);
             Assert.Contains("El código A1 ya existe", ex.Message);
+
+            // The calls in a transaction roll back and pass the error on too.
+            Assert.Throws<SqlException>(() => Procedimiento("test_dal_error", "@ds_codigo", "A1").TransRun());
+            Assert.Throws<SqlException>(() => Procedimiento("test_dal_error", "@ds_codigo", "A1").GetScalarTrans());
+            Assert.Throws<SqlException>(() => Procedimiento("test_dal_error", "@ds_codigo", "A1").GetToDataTrans());
+            // GetXmlDocument reports it in the status block, without the rows read before it.
+            var doc = Procedimiento("test_dal_falla", "@ds_codigo", "<A1>").GetXmlDocument();
+            Assert.Equal("FAILD", doc.SelectSingleNode("/top/status/code").InnerText);
+            Assert.Contains("El código <A1> ya existe", doc.SelectSingleNode("/top/status/message").InnerText);
+            Assert.Null(doc.SelectSingleNode("/top/item"));
         }
     }
 }

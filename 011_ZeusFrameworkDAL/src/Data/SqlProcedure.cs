@@ -321,10 +321,10 @@ namespace ZeusFrameworkDAL.Data
 
                 catch (Exception ex)
                 {
-                    // Errors are swallowed: the caller gets null, just as when the procedure
-                    // returns nothing, and the trace item stays open.
+                    // The work is rolled back and the error reaches the caller; the trace item
+                    // stays open.
                     if (trans != null) trans.Rollback();
-                    return null;
+                    throw;
                 }
             }
         }
@@ -359,6 +359,7 @@ namespace ZeusFrameworkDAL.Data
                 catch (Exception ex)
                 {
                     if (trans != null) trans.Rollback();
+                    throw;
                 }
             }
         }
@@ -565,6 +566,7 @@ namespace ZeusFrameworkDAL.Data
                 catch (Exception ex)
                 {
                     if (trans != null) trans.Rollback();
+                    throw;
                 }
 
             }
@@ -681,15 +683,13 @@ namespace ZeusFrameworkDAL.Data
 
                     catch (Exception ex)
                     {
-                        // Root and status are appended after whatever was written before the
-                        // failure, so the document may hold more than one root and LoadXml can
-                        // throw.
+                        // Whatever was written before the failure is dropped, so the document holds
+                        // only the root and the status.
+                        sbXml.Clear();
                         sbXml.Append("<" + XML_NODE_ROOT + ">");
                         sbXml.Append("<" + XML_NODE_CODERROR + ">");
                         sbXml.Append("<code>" + "FAILD" + "</code>");
-                        // The exception message is put in unescaped, so markup characters in it
-                        // can make the document invalid.
-                        sbXml.Append("<message>" + ex.Message + "</message>");
+                        sbXml.Append("<message>" + SecurityElement.Escape(ex.Message) + "</message>");
                         sbXml.Append("</" + XML_NODE_CODERROR + ">");
                         sbXml.Append("</" + XML_NODE_ROOT + ">");
                         dr.Close();
