@@ -191,6 +191,7 @@ public class AppDatabase : ZeusFrameworkDAL.Data.ISqlDatabase
             "@id_updated:int", id_updated,
             "@cd_list_type:Varchar:35", cd_list_type,
             "@id_selected:Varchar", id_selected,
+            "@id_parent:Varchar", id_parent,
             "@ds_idiom:Varchar:3", ds_idiom);
     }
 
@@ -638,7 +639,7 @@ namespace AssemblyZenrilinSMTP
                         if (id_email == (int)obj_row_file["id_email"])
                         {
                             // The delete flag is kept with the path so the file can be removed
-                            // once sending has been attempted.
+                            // once the message has been sent.
                             my_list.Add(new KeyValuePair<int, string>((int)obj_row_file["in_delete_file"], (string)obj_row_file["ds_full_path"]));
                             bEmail.AddAttachments.Add((string)obj_row_file["ds_full_path"]);
                         }
@@ -654,10 +655,11 @@ namespace AssemblyZenrilinSMTP
                     dbCmd.ZenrilinFW_Email_Update(id_email, in_resent, ds_message_fail, in_email_log).Run();
                 }
 
-                // Files whose flag is 1 are deleted whether or not Send succeeded.
+                // Files whose flag is 1 are deleted once Send succeeded; a failed send keeps them
+                // for the next attempt.
                 foreach (KeyValuePair<int, string> entry in my_list)
                 {
-                    if (entry.Key == 1)
+                    if (bEnviado && entry.Key == 1)
                         System.IO.File.Delete(entry.Value.ToString());
                 }
                 // Clearing the list here keeps one message's files from being deleted again, or

@@ -187,7 +187,7 @@ public class AppDatabase : ISqlDatabase
     public override SqlProcedure ZeusFW_Get_Dropdown(int id_updated, string cd_list_type, string id_selected, string id_parent, string ds_idiom)
     {
         return new SqlProcedure(this, "ZeusFW_Get_Dropdown", "@id_updated:int", id_updated, "@cd_list_type:Varchar:35", cd_list_type,
-            "@id_selected:Varchar", id_selected, "@ds_idiom:Varchar:3", ds_idiom);
+            "@id_selected:Varchar", id_selected, "@id_parent:Varchar", id_parent, "@ds_idiom:Varchar:3", ds_idiom);
     }
 
     public override SqlProcedure ZeusFW_Get_Dropdown(int id_updated, string cd_list_type, string id_selected, string id_parent, string cd_filter, string ds_idiom)

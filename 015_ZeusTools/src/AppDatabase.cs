@@ -128,10 +128,9 @@ public class AppDatabase : ISqlDatabase
     public override SqlProcedure ZeusFW_Get_Dropdown(int id_updated, string cd_list_type,
         string id_selected, string id_parent, string ds_idiom)
     {
-        // id_parent is accepted here but is not among the parameters sent.
         return new SqlProcedure(this, "ZeusFW_Get_Dropdown",
             "@id_updated:int", id_updated, "@cd_list_type:Varchar:35", cd_list_type,
-            "@id_selected:Varchar", id_selected, "@ds_idiom:Varchar:3", ds_idiom);
+            "@id_selected:Varchar", id_selected, "@id_parent:Varchar", id_parent, "@ds_idiom:Varchar:3", ds_idiom);
     }
 
     public override SqlProcedure ZeusFW_Get_Dropdown(int id_updated, string cd_list_type,

@@ -1,3 +1,5 @@
+extern alias smtp;
+extern alias zcontrols;
 using System;
 using ZeusFrameworkDAL.Data;
 using Xunit;
@@ -41,6 +43,17 @@ namespace EnterpriseApplications.Tests.ZeusFrameworkDAL
             var proc = new SqlProcedure(db, "spPrueba", "@ds_nombre:varchar:20", "abc");
             Assert.Equal("ds_nombre", ((object[])proc.GetParameters()[0])[0]);
             Assert.Throws<FormatException>(() => new SqlProcedure(db, "spPrueba", "@ds_nombre:varchar:xx", "abc"));
+        }
+
+        [Fact]
+        public void The_dropdown_for_a_parent_sends_the_parent_id()
+        {
+            foreach (ISqlDatabase db in new ISqlDatabase[] { new AppDatabase("Data Source=127.0.0.1"),
+                new smtp::AppDatabase("Data Source=127.0.0.1"), new zcontrols::AppDatabase("Data Source=127.0.0.1") })
+            {
+                db.ZeusFW_Get_Dropdown(1, "ciudad", "", "9", "es");
+                Assert.Contains("@id_parent = '9'", db.Trace.ToXml());
+            }
         }
 
         [Fact]
