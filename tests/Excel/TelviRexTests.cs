@@ -27,7 +27,11 @@ namespace EnterpriseApplications.Tests.Excel
             notas.Name = "Notas";
             notas.Range("A1:A2").set_Value(null, new object[,] { { "Nota" }, { "pagado" } });
             if (conHojaDeUnaCelda)
-                ((Xl.Worksheet)libro.Worksheets.Add(Before: ventas)).Range("A1").set_Value(null, "solo");
+            {
+                var sola = (Xl.Worksheet)libro.Worksheets.Add(Before: ventas);
+                sola.Name = "Solo & único";
+                sola.Range("A1").set_Value(null, "solo");
+            }
             string ruta = Path.Combine(carpeta, "libro.xlsx");
             libro.SaveAs(ruta);
             excel.Quit();
@@ -73,6 +77,7 @@ namespace EnterpriseApplications.Tests.Excel
 
             // A one-cell sheet can't be read; its error stays even though the later sheets are read.
             xml = h.LeerHojasDocumentoExcel(Libro(true), out error);
+            Assert.Equal("Solo & único", (string)System.Xml.Linq.XElement.Parse(xml).Element("Hoja").Element("Nombre"));
             Assert.Contains("<Nota>pagado</Nota>", xml);
             Assert.NotEqual("", error);
         }

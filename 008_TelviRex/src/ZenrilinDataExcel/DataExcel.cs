@@ -41,7 +41,7 @@ namespace TelviRex.ZenrilinDataExcel
                     string Aux_Xml_Hoja = GetHojaToXml(xlWorkbook, oWs, out Error_Hoja);
                     if (Error_Hoja != "")
                         Error_Msj = Error_Hoja;
-                    Xml_Hoja += "\n<Hoja>\n<Nombre>" + oWs.Name + "</Nombre>\n" + Aux_Xml_Hoja + "\n</Hoja>";
+                    Xml_Hoja += "\n<Hoja>\n<Nombre>" + System.Security.SecurityElement.Escape(oWs.Name) + "</Nombre>\n" + Aux_Xml_Hoja + "\n</Hoja>";
                 }
                 XmlData_General = "<ZenrilinDocumento>" + Xml_Hoja + "\n</ZenrilinDocumento>";
                 return XmlData_General;                
